@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class Abfrage6 : MonoBehaviour {
+ public GameObject sitmensch;
+ public GameObject mensch;
+ public GameObject max;
+	
+    
+    void Start () {
+   
+     }
+    
+   void Update(){
+        if(GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu ==  false && sitmensch.active == true && Bugelreihe1.aussteigen == true){
+        	sitmensch.SetActiveRecursively(false);
+    		sitmensch.active = false;
+        	mensch.SetActiveRecursively (true);
+        	mensch.animation.Play("Moveback6");
+        
+  		 	max.animation["walk"].wrapMode = WrapMode.Loop;
+			max.animation["walk"].speed = 0.8f;
+			max.animation.Play("walk");
+        
+                
+    }
+   }
+}

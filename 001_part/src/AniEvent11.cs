@@ -1,0 +1,75 @@
+using UnityEngine;
+using System.Collections;
+
+public class AniEvent11 : MonoBehaviour {
+    public GameObject mensch;
+    public GameObject sitmensch;
+    public GameObject max;
+    public bool aniende;
+   
+	public GameObject gondel;
+	
+    
+     void Start(){
+        
+        
+        sitmensch.SetActiveRecursively(false);
+    	sitmensch.active = false;
+      
+        
+        
+      	animation.Play("Move11");
+  		max.animation["walk"].wrapMode = WrapMode.Loop;
+		max.animation["walk"].speed = 0.8f;
+		max.animation.Play("walk");
+    }
+    
+    
+    
+    void Update(){
+        if (GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu == false){
+    	 	max.animation.Stop("idle");
+            animation["Move11"].speed = 1;
+ 			max.animation["walk"].speed = 0.8f;
+            max.animation.Play("walk");
+        }
+    }
+    
+    void OnTriggerExit() {
+ 		Bugelreihe1.aussteigen = false;
+	}
+    
+    
+     void ende(){
+ 	 	aniende = true;
+ 	 
+ 	 	mensch.SetActiveRecursively(false);
+    	sitmensch.SetActiveRecursively(true);
+    	sitmensch.active = true;
+    	sitmensch.transform.parent = gondel.transform;
+    			
+	}
+	
+	void loge(){
+        if (GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu == true){
+    	 	animation["Move11"].speed = 0;
+ 			max.animation["walk"].speed = 0;
+            max.animation.Play("idle");
+        }
+    }
+     void nochmal(){
+        animation.Play("Move11");
+  		max.animation["walk"].wrapMode = WrapMode.Loop;
+		max.animation["walk"].speed = 0.8f;
+		max.animation.Play("walk");
+	}
+	
+	IEnumerator kassestehen(){
+        max.animation["walk"].speed = 0;
+        max.animation.Play("idle");
+         yield return new WaitForSeconds(3);
+        max.animation.Stop("idle");
+         max.animation["walk"].speed = 0.8f;
+		 max.animation.Play("walk");
+	}
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class AutoFahrfiguren : MonoBehaviour {
+
+public static bool figur1 = true;
+public static bool figur2;
+
+public AudioClip fallvo_m;
+
+void Update () {
+
+bool nichtsperr = true;
+
+var anlage = GameObject.Find("AnlageAusEin");
+var motorscript = anlage.GetComponent("AnlageAusEin");
+var motor = AnlageAusEin.motor;
+
+var start = transform.position.y;
+
+var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
+	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
+	var bugelzusperr = bugelscript.bugelzu;
+
+ if (Input.GetKey ("t"))  figur1 = true;     //wenn t-Taste
+ if (Input.GetKey ("g"))  figur1 = false;    //wenn g-Taste
+
+ if (start == 5.03145f && Input.GetKey ("v") && bugelzusperr == true && motor == true && figur1 == true && BugelNEU.funzfrei == nichtsperr)
+    {animation.Play ("Auto1");}
+    
+ if (start == 5.03145f && Input.GetKey ("v") && bugelzusperr == true && motor == true && figur1 == false && BugelNEU.funzfrei == nichtsperr)
+    {animation.Play ("Auto2");}
+
+
+
+
+}
+
+void runtervo_m () {
+
+audio.clip = fallvo_m;               //Auto Fall M
+audio.Play();
+
+}
+}

@@ -1,0 +1,24 @@
+[System.Serializable]
+public class Gondelbeleuchtung : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.Material AUS;
+    public UnityEngine.Material AN;
+    public bool test;
+    public Gondelbeleuchtung() {}
+    public virtual void Update()
+    {
+        if ((UnityEngine.Input.GetKey("7")))
+        {
+            ((UnityEngine.Component)this).renderer.material = this.AN;
+        }
+
+        if ((UnityEngine.Input.GetKey("8")))
+        {
+            ((UnityEngine.Component)this).renderer.material = this.AUS;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Hochfahrten : MonoBehaviour
+{
+    [NonSerialized]
+    public static bool schnell = true;
+
+    public AudioClip hoch;
+
+    public AudioClip hochlang;
+
+    public virtual void Update()
+    {
+        bool schnellrichtungHOCH = true;
+        if (Input.GetKey("r")) schnell = true;
+        if (Input.GetKey("f")) schnell = false;
+        float trtp = transform.position.y;
+        object motor = UnityRuntimeServices.GetProperty(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
+        if (schnell == schnellrichtungHOCH && trtp == 5.692112f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_oben");
+        if (schnell == schnellrichtungHOCH && trtp == 5.692112f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_mitte");
+        if (schnell == schnellrichtungHOCH && trtp == 5.692112f && Input.GetKey("x") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_unten");
+        if (trtp == 5.692112f && Input.GetKey("w") && Input.GetKey(KeyCode.LeftShift) && object.Equals(motor, true)) animation.Play("vbhoch_schnell_obenabsacken");
+        if (schnell == schnellrichtungHOCH && trtp == 13.15754f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vuhoch_schnell_oben");
+        if (schnell == schnellrichtungHOCH && trtp == 13.15754f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vuhoch_schnell_mitte");
+        if (schnell == schnellrichtungHOCH && trtp == 32.96879f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vmhoch_schnell_oben");
+        if (schnell == false && trtp == 5.692112f && Input.GetKey("w") && object.Equals(motor, true))
+        {
+            animation.Play("vbhoch_langsam_oben");
+            audio.clip = hochlang;
+            audio.Play();
+        }
+
+        if (schnell == false && trtp == 5.692112f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vbhoch_langsam_mitte");
+        if (schnell == false && trtp == 5.692112f && Input.GetKey("x") && object.Equals(motor, true)) animation.Play("vbhoch_langsam_unten");
+        if (schnell == false && trtp == 13.15754f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vuhoch_langsam_oben");
+        if (schnell == false && trtp == 13.15754f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vuhoch_langsam_mitte");
+        if (schnell == false && trtp == 32.96879f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vmhoch_langsam_oben");
+    }
+
+    public virtual void fahrsoundhochAN()
+    {
+        audio.clip = hoch;
+        audio.Play();
+    }
+
+    public virtual void fahrsoundhochAUS()
+    {
+        audio.Stop();
+    }
+
+    public virtual void fahrsoundhochlangAN()
+    {
+        audio.clip = hochlang;
+        audio.Play();
+    }
+}

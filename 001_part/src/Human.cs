@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Human : MonoBehaviour {
+
+	// Use this for initialization
+		public virtual void Start () {
+	}
+
+	// Update is called once per frame
+	public virtual void Update ()
+	{
+	
+}
+}

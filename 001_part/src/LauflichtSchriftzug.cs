@@ -1,0 +1,52 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+[Serializable]
+public class LauflichtSchriftzug : MonoBehaviour
+{
+    public Material aus;
+
+    public Material an;
+
+    public float wartestart = (float)0;
+
+    public float wert1;
+
+    public float wert2;
+
+    public bool test = false;
+
+    public virtual void Update()
+    {
+        bool testtrue = true;
+        if (Input.GetKeyUp("2") && test == false)
+        {
+            test = true;
+            StartCoroutine("lichtwechsel");
+        }
+
+        if (Input.GetKeyDown("2") && test == testtrue) StartCoroutine(warten());
+    }
+
+    public virtual IEnumerator warten()
+    {
+        StopCoroutine("lichtwechsel");
+        renderer.material = aus;
+        yield return new WaitForSeconds(1);
+        test = false;
+    }
+
+    public virtual IEnumerator lichtwechsel()
+    {
+        bool testtrue = true;
+        yield return new WaitForSeconds(wartestart);
+        while (test == testtrue)
+        {
+            renderer.material = an;
+            yield return new WaitForSeconds(wert1);
+            renderer.material = aus;
+            yield return new WaitForSeconds(wert2);
+        }
+    }
+}

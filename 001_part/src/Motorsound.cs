@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Motorsound : MonoBehaviour {
+	public AudioClip motorsound;
+	public void Update(){
+		var motorLicht = GameObject.Find("AnlageAusEin").GetComponent<AnlageAusEin>().motor;
+		if (motorLicht == false) audio.mute = true;
+		else audio.mute = false;
+	}
+}

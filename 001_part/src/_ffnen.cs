@@ -1,0 +1,44 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Öffnen : MonoBehaviour {
+    public Material normal;
+    public Material gedruckt;
+
+    public GameObject gondel;
+
+	// Use this for initialization
+	void Start () {renderer.material = normal; }
+
+	void OnMouseDown () 
+    {
+        bool gedrückt = true;
+        float position = gondel.transform.position.y;
+
+        if (position == 5.692112f && AnlageAusEin.motor == gedrückt)
+        {
+            renderer.material = gedruckt;
+            gondel.animation.Play("Basis_ab");
+            StartCoroutine(waiting4());
+        }
+    }
+
+    void Update()
+    {
+        bool sofort = true;
+
+        if (Input.GetKey("a") && gondel.animation["Basis_ab"].enabled == sofort)
+        {
+            renderer.material = gedruckt;
+            StartCoroutine(waiting4());
+        }
+
+    }
+
+    public IEnumerator waiting4()
+    {
+        yield return new WaitForSeconds(4);
+        renderer.material = normal;
+    }
+}

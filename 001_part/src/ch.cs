@@ -1,0 +1,46 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class ch : MonoBehaviour {
+    public Material normal;
+    public Material gedruckt;
+
+    public GameObject gondel;
+
+	// Use this for initialization
+	void Start () {renderer.material = normal; }
+
+    void OnMouseDown()
+    {
+        bool gedrückt = true;
+
+        float position = gondel.transform.position.y;
+        var bugelzu = Komponenten.Wert(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
+
+        if (position == 5.03145f && AnlageAusEin.motor == gedrückt && object.Equals(bugelzu, true) && BugelNEU.funzfrei == gedrückt)
+        {
+            renderer.material = gedruckt;
+            gondel.animation.Play("Basis_auf");
+
+            StartCoroutine(waiting4());
+        }
+    }
+
+    void Update()
+    {
+        bool sofort = true;
+
+        if (Input.GetKey("q") && gondel.animation["Basis_auf"].enabled == sofort)
+        {
+            renderer.material = gedruckt;
+            StartCoroutine(waiting4());
+        }
+    }
+
+    public IEnumerator waiting4()
+    {
+        yield return new WaitForSeconds(4);
+        renderer.material = normal;
+    }
+}

@@ -1,0 +1,102 @@
+[System.Serializable]
+public class ft : UnityEngine.MonoBehaviour
+{
+    public bool lichtwechselan;
+    public bool strobe;
+    public ft() {}
+    public virtual System.Collections.IEnumerator Lichtwechsel()
+    {
+        bool running = true;
+        while (lichtwechselan == running)
+        {
+            ((UnityEngine.Component)this).light.intensity = 2f;
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.magenta;
+            yield return new UnityEngine.WaitForSeconds(1f);
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.cyan;
+            yield return new UnityEngine.WaitForSeconds(1f);
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.green;
+            yield return new UnityEngine.WaitForSeconds(1f);
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.yellow;
+            yield return new UnityEngine.WaitForSeconds(1f);
+        }
+    }
+
+    public virtual void Update()
+    {
+        if (UnityEngine.Input.GetKey("1"))
+        {
+            lichtwechselan = false;
+            ((UnityEngine.Component)this).light.intensity = 2f;
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.red;
+        }
+
+        if (UnityEngine.Input.GetKey("2"))
+        {
+            lichtwechselan = false;
+            ((UnityEngine.Component)this).light.intensity = 2f;
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.yellow;
+        }
+
+        if (UnityEngine.Input.GetKey("3"))
+        {
+            lichtwechselan = false;
+            ((UnityEngine.Component)this).light.intensity = 2f;
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.green;
+        }
+
+        if (UnityEngine.Input.GetKey("4"))
+        {
+            lichtwechselan = false;
+            ((UnityEngine.Component)this).light.intensity = 2f;
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.blue;
+        }
+
+        if (UnityEngine.Input.GetKey("5"))
+        {
+            lichtwechselan = false;
+            ((UnityEngine.Component)this).light.intensity = 2f;
+            ((UnityEngine.Component)this).light.color = UnityEngine.Color.white;
+        }
+
+        if (UnityEngine.Input.GetKey("0"))
+        {
+            lichtwechselan = false;
+            ((UnityEngine.Component)this).light.intensity = 0f;
+        }
+
+        if (UnityEngine.Input.GetKey("6"))
+        {
+            lichtwechselan = true;
+            this.StartCoroutine_Auto(this.Lichtwechsel());
+        }
+
+        if (UnityEngine.Input.GetKeyDown("space"))
+        {
+            strobe = true;
+            this.StartCoroutine_Auto(this.strobo());
+        }
+
+        if (UnityEngine.Input.GetKeyUp("space"))
+        {
+            strobe = false;
+        }
+    }
+
+    public virtual System.Collections.IEnumerator strobo()
+    {
+        bool running = true;
+        ((UnityEngine.Component)this).light.color = UnityEngine.Color.white;
+        while (strobe == running)
+        {
+            ((UnityEngine.Component)this).light.intensity = 5f;
+            yield return new UnityEngine.WaitForSeconds(0.0001f);
+            ((UnityEngine.Component)this).light.intensity = 0f;
+            yield return new UnityEngine.WaitForSeconds(0.0001f);
+        }
+    }
+
+    public virtual void Main()
+    {
+        ((UnityEngine.Component)this).light.intensity = 0f;
+    }
+}

@@ -1,0 +1,42 @@
+[System.Serializable]
+public class test1 : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.Material AN;
+    public UnityEngine.Material AUS;
+    public float zeit;
+    public bool test;
+    public test1() {
+        zeit = 0.1f;
+    }
+    public virtual System.Collections.IEnumerator Lichtwechsel()
+    {
+        bool running = true;
+        yield return new UnityEngine.WaitForSeconds(this.zeit);
+        while (this.test == running)
+        {
+            ((UnityEngine.Component)this).renderer.material = this.AN;
+            yield return new UnityEngine.WaitForSeconds(0.1f);
+            ((UnityEngine.Component)this).renderer.material = this.AUS;
+            yield return new UnityEngine.WaitForSeconds(0.4f);
+        }
+    }
+
+    public virtual void Update()
+    {
+        if (UnityEngine.Input.GetKeyUp("7"))
+        {
+            this.test = true;
+            this.StartCoroutine_Auto(this.Lichtwechsel());
+        }
+
+        if ((UnityEngine.Input.GetKey("8")))
+        {
+            ((UnityEngine.Component)this).renderer.material = this.AUS;
+            this.test = false;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
