@@ -10,7 +10,7 @@ public class Abfrage13 : MonoBehaviour {
      }
     
    void Update(){
-        if(GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu ==  false && sitmensch.active == true && Bugelreihe1.aussteigen == true){
+        if(Bugelreihe1.bugelzu ==  false && sitmensch.active == true && Bugelreihe1.aussteigen == true){
         	sitmensch.SetActiveRecursively(false);	
     		sitmensch.active = false;
         	mensch.SetActiveRecursively (true);

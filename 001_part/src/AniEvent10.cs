@@ -29,7 +29,7 @@ public class AniEvent10 : MonoBehaviour {
     
     
     void Update(){
-        if (GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu == false){
+        if (Bugelreihe1.bugelzu == false){
     	 	max.animation.Stop("idle");
             animation["Move10"].speed = 1;
  			max.animation["walk"].speed = 0.8f;
@@ -54,7 +54,7 @@ public class AniEvent10 : MonoBehaviour {
 	}
 	
 	void loge(){
-        if (GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu == true){
+        if (Bugelreihe1.bugelzu == true){
     	 	animation["Move10"].speed = 0;
  			max.animation["walk"].speed = 0;
             max.animation.Play("idle");

@@ -26,7 +26,7 @@ public class AniEvent12 : MonoBehaviour {
     
     
     void Update(){
-        if (GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu == false){
+        if (Bugelreihe1.bugelzu == false){
     	 	max.animation.Stop("idle");
             animation["Move12"].speed = 1;
  			max.animation["walk"].speed = 0.8f;
@@ -51,7 +51,7 @@ public class AniEvent12 : MonoBehaviour {
 	}
 	
 	void loge(){
-        if (GameObject.Find("BugelObject1").GetComponent<Bugelreihe1>().bugelzu == true){
+        if (Bugelreihe1.bugelzu == true){
     	 	animation["Move12"].speed = 0;
  			max.animation["walk"].speed = 0;
             max.animation.Play("idle");

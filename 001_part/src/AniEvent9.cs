@@ -30,7 +30,7 @@ void Update () {
 
        var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
 	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
-	var bugelzusperr = bugelscript.bugelzu;
+	var bugelzusperr = Bugelreihe1.bugelzu;
   if( bugelzusperr == false){
   
     max.animation.Stop("idle");
@@ -69,7 +69,7 @@ void loge(){
        
      var bugel = GameObject.Find("BugelObject1");                     //Script Name liegt im GameObject BügelObject1
 	 var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
-	 var bugelzusperr = bugelscript.bugelzu;
+	 var bugelzusperr = Bugelreihe1.bugelzu;
      
      if( bugelzusperr == true){
      

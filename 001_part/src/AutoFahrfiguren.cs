@@ -19,7 +19,7 @@ var start = transform.position.y;
 
 var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
 	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
-	var bugelzusperr = bugelscript.bugelzu;
+	var bugelzusperr = Bugelreihe1.bugelzu;
 
  if (Input.GetKey ("t"))  figur1 = true;     //wenn t-Taste
  if (Input.GetKey ("g"))  figur1 = false;    //wenn g-Taste

@@ -4,7 +4,7 @@ using UnityEngine;
 public class Motorsound : MonoBehaviour {
 	public AudioClip motorsound;
 	public void Update(){
-		var motorLicht = GameObject.Find("AnlageAusEin").GetComponent<AnlageAusEin>().motor;
+		var motorLicht = AnlageAusEin.motor;
 		if (motorLicht == false) audio.mute = true;
 		else audio.mute = false;
 	}

@@ -7,7 +7,7 @@ public class Runterfahrten : MonoBehaviour {
 	public AudioClip fallvu_basis;
 	
 	public void Update(){
-		var motorstatus = GameObject.Find("AnlageAusEin").GetComponent<AnlageAusEin>().motor;
+		var motorstatus = AnlageAusEin.motor;
 		var hoehe = transform.position.y;
 	
 		

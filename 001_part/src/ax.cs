@@ -55,7 +55,7 @@ void OnMouseDown()
  var ja = true;                         //für die Sperrung der POS-Tasten
  var bugel = GameObject.Find("BugelObject1");   //Script Name liegt im GameObject BügelObject1
 	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
-	var bugelzusperr = bugelscript.bugelzu;
+	var bugelzusperr = Bugelreihe1.bugelzu;
  if ( Basis.bugelfrei == ja && BugelNEU.funzfrei == ja && bugelzusperr == true     )       { //falls Bügel in Fahrposition fürs runterfahren   
          renderer.material = normal;    //Farbe ändern
    
@@ -153,7 +153,7 @@ void OnMouseDown()
     
  var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
 	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
-	var bugelzusperr = bugelscript.bugelzu;
+	var bugelzusperr = Bugelreihe1.bugelzu;
 
 var gpos1= GameObject.Find("GondelObject");
 var gposscript1 = gpos1.GetComponent("Basis");
