@@ -51,6 +51,7 @@ var start = gondel.transform.position.y;
    
  if (Hochfahrten.schnell == false && start == 13.15754f && AnlageAusEin.motor == ja)  {
            renderer.material = gedruckt;
+           gondel.animation.Play ("vuhoch_langsam_mitte");       //Animation V
            zeiger.animation.Play ("fvuhoch_langsam_mitte");      //Animation F
            StartCoroutine("waiting10"); 
        }
