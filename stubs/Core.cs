@@ -100,6 +100,8 @@ namespace UnityEngine
 
         public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
 
+        public T[] GetComponents<T>() where T : Component => components.OfType<T>().ToArray();
+
         internal T Builtin<T>() where T : Component, new() => GetComponent<T>() ?? AddComponent<T>();
 
         public Renderer renderer => Builtin<Renderer>();

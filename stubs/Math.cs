@@ -30,7 +30,7 @@ namespace UnityEngine
         public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
         public static Vector3 Cross(Vector3 a, Vector3 b) =>
             new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
-        public override string ToString() => $"({x:0.###}, {y:0.###}, {z:0.###})";
+        public override string ToString() => $"({MathF.Round(x, 3) + 0f}, {MathF.Round(y, 3) + 0f}, {MathF.Round(z, 3) + 0f})";
     }
 
     public struct Quaternion

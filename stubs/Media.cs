@@ -44,7 +44,7 @@ namespace UnityEngine
     {
         float brightness = 1;
         Color tint = Color.white;
-        public float intensity { get => brightness; set { if (brightness != value) Host.Log(owner, $"light intensity {value:0.###}"); brightness = value; } }
+        public float intensity { get => brightness; set { value = Mathf.Clamp(value, 0f, 8f); if (brightness != value) Host.Log(owner, $"light intensity {value:0.###}"); brightness = value; } }
         public Color color { get => tint; set { if (!tint.Equals(value)) Host.Log(owner, $"light color {value}"); tint = value; } }
     }
 
