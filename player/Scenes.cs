@@ -79,8 +79,7 @@ public static class Scenes
                 var t when t == typeof(AudioClip) => Clip(name),
                 var t when t == typeof(AudioClip[]) => Clips(name, 3),
                 var t when t == typeof(Texture2D[]) => Enumerable.Range(0, 3).Select(i => new Texture2D(name + i)).ToArray(),
-                var t when t == typeof(ParticleSystem) => script.gameObject.particleSystem,
-                var t when t == typeof(LensFlare) => script.gameObject.GetComponent<LensFlare>() ?? script.gameObject.AddComponent<LensFlare>(),
+                var t when t == typeof(ParticleSystem) || t == typeof(LensFlare) => script.GetComponent(t) ?? script.gameObject.AddComponent(t),
                 _ => null,
             };
             if (value != null) field.SetValue(script, value);

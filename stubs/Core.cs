@@ -63,7 +63,7 @@ namespace UnityEngine
                 if (activeSelf == value) return;
                 activeSelf = value;
                 Host.Log(this, value ? "activated" : "deactivated");
-                if (!value) Host.StopCoroutinesBelow(this);
+                if (!value) Host.StopCoroutinesOfInactiveObjects();
             }
         }
 
@@ -102,6 +102,7 @@ namespace UnityEngine
 
         public T[] GetComponents<T>() where T : Component => components.OfType<T>().ToArray();
 
+        /// <summary>The stand-in gives an object a built-in component on first use, as the scene's art would.</summary>
         internal T Builtin<T>() where T : Component, new() => GetComponent<T>() ?? AddComponent<T>();
 
         public Renderer renderer => Builtin<Renderer>();
@@ -109,10 +110,7 @@ namespace UnityEngine
         public AudioSource audio => Builtin<AudioSource>();
         public Animation animation => Builtin<Animation>();
         public GUITexture guiTexture => Builtin<GUITexture>();
-        public GUIText guiText => Builtin<GUIText>();
-        public Camera camera => Builtin<Camera>();
-        public Rigidbody rigidbody => Builtin<Rigidbody>();
-        public ParticleSystem particleSystem => Builtin<ParticleSystem>();
+        public Rigidbody rigidbody => GetComponent<Rigidbody>();
 
         internal GameObject Copy(Transform parent)
         {
@@ -143,10 +141,7 @@ namespace UnityEngine
         public AudioSource audio => owner.audio;
         public Animation animation => owner.animation;
         public GUITexture guiTexture => owner.guiTexture;
-        public GUIText guiText => owner.guiText;
-        public Camera camera => owner.camera;
         public Rigidbody rigidbody => owner.rigidbody;
-        public ParticleSystem particleSystem => owner.particleSystem;
         public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
         public Component GetComponent(string type) => owner.GetComponent(type);
         public Component GetComponent(Type type) => owner.GetComponent(type);

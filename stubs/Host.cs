@@ -223,7 +223,7 @@ namespace UnityEngine
             foreach (var co in coroutines.Where(c => c.owner == owner && c.methodName == methodName)) co.done = true;
         }
 
-        internal static void StopCoroutinesBelow(GameObject o)
+        internal static void StopCoroutinesOfInactiveObjects()
         {
             foreach (var co in coroutines.Where(c => !c.owner.gameObject.activeInHierarchy)) co.done = true;
         }
