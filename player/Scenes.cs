@@ -1,6 +1,7 @@
 // The three scenes, built in code as Unity would load them: every script of a part on the object that
 // the code looks up by name, its public fields set to scene objects where they mean one and otherwise
 // to blank placeholders named after the field (materials, textures, fonts, clips of a few seconds).
+// Loading runs the scene's first frame, as Unity has when a player first sees it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,6 +32,7 @@ public static class Scenes
         }
         foreach (var o in Host.Objects.ToList())
             foreach (var script in o.GetComponents<MonoBehaviour>()) Fill(script);
+        Host.Frame();
     }
 
     static GameObject Obj(string name, GameObject parent = null)

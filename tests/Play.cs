@@ -15,7 +15,6 @@ public class Play
     {
         Host.Output = output;
         Scenes.Load(scene);
-        Host.Frame();
     }
 
     /// <summary>Runs the commands; Saw and Missed look only at what they printed.</summary>
