@@ -116,7 +116,7 @@ namespace UnityEngine
         bool silent, playing, paused;
         public bool loop { get; set; }
         public float time { get; set; }
-        public AudioClip clip { get => sound; set { sound = value; playing = paused = false; time = 0; } }
+        public AudioClip clip { get => sound; set { if (value != sound) Stop(); sound = value; } }
         public float volume { get => level; set { value = Mathf.Clamp(value, 0f, 1f); if (level != value) Host.Log(owner, $"volume {value:0.###}"); level = value; } }
         public bool mute { get => silent; set { if (silent != value) Host.Log(owner, value ? "muted" : "unmuted"); silent = value; } }
         public bool isPlaying => playing;
