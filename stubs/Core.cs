@@ -167,8 +167,8 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal string methodName;
-        internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
-        internal object waitingFor;
+        internal IEnumerator routine;
+        internal double resumeAt;
         internal long lastFrame;
         internal bool done;
     }
@@ -225,8 +225,6 @@ namespace UnityEngine
         public Vector3 right => rotation * Vector3.right;
 
         public void Rotate(float xAngle, float yAngle, float zAngle) => rotation = rotation * Quaternion.Euler(xAngle, yAngle, zAngle);
-
-        public void Rotate(Vector3 eulers) => Rotate(eulers.x, eulers.y, eulers.z);
 
         public void LookAt(Transform target) => rotation = Quaternion.LookRotation(target.position - position, Vector3.up);
 

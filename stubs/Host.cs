@@ -1,6 +1,6 @@
 // Stands in for the part of Unity that hosts the scripts: the scene, the frame loop at 50 frames a
-// second, message calls by name, coroutines, the input and GUI state that the player feeds, the log of
-// what changes on screen and in sound, and the print() log.
+// second, message calls by name, coroutines (yielding null, WaitForSeconds or WWW), the input and GUI
+// state that the player feeds, the log of what changes on screen and in sound, and the print() log.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -211,8 +211,7 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
         {
-            var co = new Coroutine { owner = owner, methodName = methodName };
-            co.stack.Push(routine);
+            var co = new Coroutine { owner = owner, methodName = methodName, routine = routine };
             coroutines.Add(co);
             Resume(co);
             return co;
@@ -234,8 +233,7 @@ namespace UnityEngine
             {
                 if (co.done || co.lastFrame == frame) continue;
                 if (!co.owner.gameObject.activeInHierarchy) { co.done = true; continue; }
-                if (co.waitingFor is Coroutine other && !other.done) continue;
-                if (co.waitingFor is double until && clock + 1e-6 < until) continue;
+                if (clock + 1e-6 < co.resumeAt) continue;
                 Resume(co);
             }
             coroutines.RemoveAll(c => c.done);
@@ -244,27 +242,16 @@ namespace UnityEngine
         static void Resume(Coroutine co)
         {
             co.lastFrame = frame;
-            co.waitingFor = null;
-            while (co.stack.Count > 0)
+            try
             {
-                var top = co.stack.Peek();
-                try
-                {
-                    if (!top.MoveNext()) { co.stack.Pop(); continue; }
-                }
-                catch (Exception e)
-                {
-                    Report(co.owner, co.methodName ?? "coroutine", e);
-                    break;
-                }
-                switch (top.Current)
-                {
-                    case IEnumerator nested: co.stack.Push(nested); continue;
-                    case WaitForSeconds wait: co.waitingFor = clock + wait.seconds; return;
-                    default: co.waitingFor = top.Current; return;
-                }
+                co.done = !co.routine.MoveNext();
             }
-            co.done = true;
+            catch (Exception e)
+            {
+                Report(co.owner, co.methodName ?? "coroutine", e);
+                co.done = true;
+            }
+            co.resumeAt = co.routine.Current is WaitForSeconds wait ? clock + wait.seconds : 0;
         }
 
         public static void Log(Object source, string what) =>
