@@ -243,9 +243,8 @@ public static class Scenes
         Obj("Back").AddComponent<ST_back>();
         Obj("Stop").AddComponent<ST_stop>();
         Obj("Marker").AddComponent<ST_marker>();
-        var target = Shared("target");
+        shared["target"] = Obj("Target");
         Obj("FollowCamera").AddComponent<SmoothFollow>();
         At(Obj("LookCamera"), 10, 2, 0).AddComponent<SmoothLookAt>();
-        target.name = "Target";
     }
 }
