@@ -198,7 +198,7 @@ public static class Scenes
 
     static void Frisbee()
     {
-        var swing = Obj("GondelObject");
+        var swing = At(Obj("GondelObject"), 0, 16, 0);
         swing.AddComponent<Überschlag>();
         var gondel = At(Obj("Gondel", swing), 0, 2, 0);
         gondel.AddComponent<AufAb>();

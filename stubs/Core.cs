@@ -195,24 +195,39 @@ namespace UnityEngine
     {
         Transform parentTransform;
         internal readonly List<Transform> children = new List<Transform>();
-        public Vector3 position;
-        public Quaternion rotation = Quaternion.identity;
+        Vector3 localPlace;
+        Quaternion localTurn = Quaternion.identity;
 
+        /// <summary>A child keeps its place and turn relative to its parent; setting the parent keeps the world place.</summary>
         public Transform parent
         {
             get => parentTransform;
             set
             {
+                var (place, turn) = (position, rotation);
                 parentTransform?.children.Remove(this);
                 parentTransform = value;
                 value?.children.Add(this);
+                (position, rotation) = (place, turn);
             }
+        }
+
+        public Vector3 position
+        {
+            get => parent == null ? localPlace : parent.position + parent.rotation * localPlace;
+            set => localPlace = parent == null ? value : Quaternion.Inverse(parent.rotation) * (value - parent.position);
+        }
+
+        public Quaternion rotation
+        {
+            get => parent == null ? localTurn : parent.rotation * localTurn;
+            set => localTurn = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
         }
 
         public Quaternion localRotation
         {
-            get => parent == null ? rotation : Quaternion.Inverse(parent.rotation) * rotation;
-            set => rotation = parent == null ? value : parent.rotation * value;
+            get => localTurn;
+            set => localTurn = value;
         }
 
         public Vector3 eulerAngles

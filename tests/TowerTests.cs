@@ -125,6 +125,9 @@ public class TowerTests
         var play = Turm("send Mensch5 loge", "send Mensch5 ende");
         Assert.True(play.Saw("Max5: clip idle starts") && play.Saw("Sitmensch5: activated"), play.Printed);
         Assert.Same(play["GondelObject"].transform, play["Sitmensch5"].transform.parent);
+        var seat = play["Sitmensch5"].transform.position.y - play["GondelObject"].transform.position.y;
+        play.Do($"move GondelObject 0 {Top} 0");
+        Assert.Equal(seat, play["Sitmensch5"].transform.position.y - play["GondelObject"].transform.position.y, 3);
         play.Do("send BugelObject1 bugelistauf", "wait 0.02");
         Assert.True(play.Saw("Sitmensch5: deactivated") && play.Saw("Mensch5: clip Moveback5 starts"), play.Printed);
     }
@@ -157,6 +160,7 @@ public class TowerTests
         Assert.True(play.Saw("First Person Controller: MouseLook off") && play.Saw("Main Camera: MouseLook on"), play.Printed);
         play.Do("send First Person Controller OnTriggerEnter");
         Assert.Equal(-15.27764f, play["First Person Controller"].transform.position.x);
+        Assert.Equal(-15.27764f, play["Main Camera"].transform.position.x, 3);
     }
 
     [Fact]
