@@ -140,6 +140,7 @@ public static class Scenes
         eye.AddComponent<Camera>();
         eye.AddComponent<MouseLook>();
         Own<PauseMenu>();
+        With<GUITexture>("Readme").texture = new Texture2D("Readme");
         Own<LED>();
         LightShow();
         Sound(Own<Musik>());

@@ -284,7 +284,7 @@ namespace UnityEngine
                     Animation a => "playing " + string.Join(", ", a.States.Where(s => s.playing).Select(s => s.name)),
                     AudioSource s => $"{s.clip?.name} {(s.isPlaying ? "playing" : "stopped")} at {s.time:0.00}, volume {s.volume:0.##}{(s.mute ? ", muted" : "")}",
                     Light l => $"{(l.enabled ? "on" : "off")}, intensity {l.intensity:0.##}, {l.color}",
-                    Renderer r => $"material {r.material?.name}",
+                    Renderer r => $"material {r.material?.name}, offset {r.material?.mainTextureOffset}",
                     GUIText t => $"\"{t.text}\"",
                     TextMesh t => $"\"{t.text}\"",
                     GUITexture t => $"{(t.enabled ? "shown" : "hidden")} {t.texture?.name}",

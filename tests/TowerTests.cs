@@ -168,8 +168,8 @@ public class TowerTests
     {
         var play = Turm("press escape");
         Assert.True(play.Saw("listener volume 0") && play.Gui.Contains("\"Pause\""), play.Printed);
-        play.Do("button ReadMe");
-        Assert.True(play.Saw("Readme: GUITexture on"), play.Printed);
+        play.Do("button ReadMe", "show Readme");
+        Assert.True(play.Saw("Readme: GUITexture on") && play.Saw("GUITexture: shown Readme"), play.Printed);
         play.Do("button Fortsetzen");
         Assert.True(play.Saw("listener volume 1") && play.Saw("Readme: GUITexture off"), play.Printed);
         play.Do("press escape", "button Beenden");
@@ -179,7 +179,9 @@ public class TowerTests
     [Fact]
     public void Job15_LED_menu_switches_the_text()
     {
-        var play = Turm("button LED-Display", "button www.freefall-ride.example", "wait 0.02");
+        var play = Turm("button LED-Display", "wait 2", "show LED");
+        Assert.Matches(@"material led1, offset \(0\.\d+, 0\)", play.Printed);
+        play.Do("button www.freefall-ride.example", "wait 0.02");
         Assert.True(play.Saw("LED: material led2"), play.Printed);
         play.Do("button DER HÖCHSTE TRANSPORTABLE FREIFALLTURM", "wait 0.02");
         Assert.True(play.Saw("LED: material led1"), play.Printed);
