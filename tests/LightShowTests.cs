@@ -26,11 +26,11 @@ public class LightShowTests
             "LichtleisteExta: material AN", "TurmT1: material AN", "Turm1T2: material AN");
         Turned(play, "schalter1", -12.67847f, 73.80429f, 8.904057f);
         Turned(play, "schalter2", -16.99811f, 66.45677f, 7.258978f);
-        play.Do("press 2");
-        Sees(play, "Lauflicht: material Matdark");
+        play.Do("press 2", "wait 0.6");
+        Assert.Equal("Matdark", play["Lauflicht"].renderer.material.name);
         Assert.False(Lauflicht.test);
         play.Do("press 1");
-        Sees(play, "Lichtleiste1: material AUS", "TurmT2: material AUS");
+        Assert.All(new[] { "Lichtleiste1", "TurmT2" }, name => Assert.Equal("AUS", play[name].renderer.material.name));
         AtRest(play, "schalter1");
     }
 
@@ -93,7 +93,9 @@ public class LightShowTests
         var play = new Play("turm").Do("press 6", "wait 1");
         Sees(play, "ft: light intensity 2", "ft: light color RGBA(1, 0, 1, 1)", "ft: light color RGBA(0, 1, 1, 1)");
         Assert.True(play.Script<ft>("ft").lichtwechselan);
-        play.Do("press 0");
+        play.Do("press 3", "wait 3.5");
+        Assert.Equal(Color.green.ToString(), play["ft"].light.color.ToString());
+        play.Do("press 6", "wait 0.5", "press 0");
         Sees(play, "ft: light intensity 0");
         Assert.False(play.Script<ft>("ft").lichtwechselan);
     }
@@ -116,8 +118,8 @@ public class LightShowTests
     {
         var play = new Play("turm").Do("press i", "wait 1");
         Sees(play, "dia_gelb1: material rot", "dia_gelb1: material blau", "TagNacht: light intensity 0.31");
-        play.Do("down k", "wait 0.7", "up k");
-        Sees(play, "dia_gelb1: material aus");
+        play.Do("down k", "wait 0.7", "up k", "wait 5");
+        Assert.Equal("aus", play["dia_gelb1"].renderer.material.name);
         Assert.Equal(0, play["TagNacht"].light.intensity);
         Assert.Equal("skyboxMaterial", RenderSettings.skybox.name);
         Assert.False(play.Script<dia_gelb1>("dia_gelb1").an);

@@ -73,11 +73,12 @@ public class Lauflicht : MonoBehaviour
         if (Input.GetKey("1"))
         {
             test = true;
-            StartCoroutine(Lichtwechsel());
+            StartCoroutine("Lichtwechsel");
         }
 
         if (Input.GetKey("2"))
         {
+            StopCoroutine("Lichtwechsel");
             renderer.material = Matdark;
             test = false;
         }

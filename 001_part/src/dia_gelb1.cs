@@ -46,17 +46,17 @@ public class dia_gelb1 : MonoBehaviour
 		if (Input.GetKeyUp(KeyCode.I))
 		{
 			an = true;
-			StartCoroutine_Auto(strahler());
+			StartCoroutine("strahler");
 		}
 		if (Input.GetKeyUp(KeyCode.K))
 		{
-			// an is only tested at the top of strahler's loop, so a cycle already running keeps
-			// setting materials until it ends, up to 5 s later, and can replace aus.
 			an = false;
+			StopCoroutine("strahler");
 			renderer.material = aus;
 		}
 		if (Input.GetKeyDown(KeyCode.Space))
 		{
+			StopCoroutine("strahler");
 			renderer.material = aus;
 			strobo = true;
 			StartCoroutine_Auto(strobe());
@@ -71,8 +71,7 @@ public class dia_gelb1 : MonoBehaviour
 	public virtual IEnumerator strahler ()
 	{
 		// One pass holds rot, blau, gelb and gruen for 1 s each, then a to j for 0.1 s each, 5 s
-		// in all. GetKeyDown is true only in the frame space goes down, so a break happens only
-		// when a wait ends in that very frame.
+		// in all. Space going down stops it (Update).
 		while (an)
 		{
 			renderer.material = rot;

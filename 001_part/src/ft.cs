@@ -26,6 +26,7 @@ public class ft : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKey("1"))
         {
             lichtwechselan = false;
+            this.StopCoroutine("Lichtwechsel");
             ((UnityEngine.Component)this).light.intensity = 2f;
             ((UnityEngine.Component)this).light.color = UnityEngine.Color.red;
         }
@@ -33,6 +34,7 @@ public class ft : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKey("2"))
         {
             lichtwechselan = false;
+            this.StopCoroutine("Lichtwechsel");
             ((UnityEngine.Component)this).light.intensity = 2f;
             ((UnityEngine.Component)this).light.color = UnityEngine.Color.yellow;
         }
@@ -40,6 +42,7 @@ public class ft : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKey("3"))
         {
             lichtwechselan = false;
+            this.StopCoroutine("Lichtwechsel");
             ((UnityEngine.Component)this).light.intensity = 2f;
             ((UnityEngine.Component)this).light.color = UnityEngine.Color.green;
         }
@@ -47,6 +50,7 @@ public class ft : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKey("4"))
         {
             lichtwechselan = false;
+            this.StopCoroutine("Lichtwechsel");
             ((UnityEngine.Component)this).light.intensity = 2f;
             ((UnityEngine.Component)this).light.color = UnityEngine.Color.blue;
         }
@@ -54,6 +58,7 @@ public class ft : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKey("5"))
         {
             lichtwechselan = false;
+            this.StopCoroutine("Lichtwechsel");
             ((UnityEngine.Component)this).light.intensity = 2f;
             ((UnityEngine.Component)this).light.color = UnityEngine.Color.white;
         }
@@ -61,13 +66,14 @@ public class ft : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKey("0"))
         {
             lichtwechselan = false;
+            this.StopCoroutine("Lichtwechsel");
             ((UnityEngine.Component)this).light.intensity = 0f;
         }
 
         if (UnityEngine.Input.GetKey("6"))
         {
             lichtwechselan = true;
-            this.StartCoroutine_Auto(this.Lichtwechsel());
+            this.StartCoroutine("Lichtwechsel");
         }
 
         if (UnityEngine.Input.GetKeyDown("space"))
