@@ -160,7 +160,7 @@ public class ST_main : MonoBehaviour
         // Moves the highlight at most once every scrollDelay seconds. Because the raw axis is
         // subtracted, up (+1) lowers viewKey, and the clamp keeps it between 0 and music.length -
         // 1.
-        if (!RuntimeServices.EqualityOperator(Input.GetButtonDown("Vertical"), 0) && !(Time.time < scrollDelay + last))
+        if (!RuntimeServices.EqualityOperator(Input.GetButtonDown("Vertical"), false) && !(Time.time < scrollDelay + last))
         {
             viewKey = (int) (viewKey - Input.GetAxisRaw("Vertical"));
             last = Time.time;
