@@ -18,6 +18,7 @@ public class ST_selectMusic : MonoBehaviour
 			Camera.main.audio.Play();
 			RuntimeServices.SetProperty(Camera.main.GetComponent("ST_main"), "key", key);
 			RuntimeServices.SetProperty(Camera.main.GetComponent("ST_main"), "isPl", true);
+			RuntimeServices.SetProperty(Camera.main.GetComponent("ST_main"), "paused", false);
 		}
 	}
 
