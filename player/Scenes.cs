@@ -239,7 +239,7 @@ public static class Scenes
         Host.MakePrefab(label);
         main.mselect = label.transform;
         With<GUITexture>("PlayPause").gameObject.AddComponent<ST_playPause>();
-        With<GUITexture>("PlayMode").gameObject.AddComponent<ST_playmode>();
+        With<GUITexture>("PlayMode").gameObject.AddComponent<ST_playmode>().m = 2;
         Obj("Next").AddComponent<ST_next>();
         Obj("Back").AddComponent<ST_back>();
         Obj("Stop").AddComponent<ST_stop>();

@@ -46,8 +46,10 @@ public class MusicPlayerTests
     {
         var play = new Play("musik").Do("click PlayMode");
         Assert.True(play.Saw("PlayMode: texture pm1") && Audio(play).loop, play.Printed);
-        play.Do("click PlayMode", "press space", "wait 3.1");
-        Assert.True(play.Saw("Main Camera: sound Track2 plays"), play.Printed);
+        play.Do("click PlayMode");
+        Assert.True(play.Saw("PlayMode: texture pm2") && play.Gui.Contains("Play mode (repeat all)"), play.Printed);
+        play.Do("click PlayMode", "press space", "press space", "click Titel(Clone)#2", "wait 3.2");
+        Assert.True(play.Saw("Main Camera: sound Track3 plays"), play.Printed);
     }
 
     [Fact]
@@ -70,9 +72,11 @@ public class MusicPlayerTests
     [Fact]
     public void Job46_down_arrow_moves_the_highlight_and_marker()
     {
-        var play = new Play("musik").Do("press space", "down down", "wait 0.6", "up down");
+        var play = new Play("musik").Do("press space", "wait 0.6", "press down");
         Assert.Equal(1f, play["Titel(Clone)"].transform.position.y);
         Assert.Equal(1f, play["Marker"].transform.position.y);
+        play.Do("press down", "wait 0.6", "down down", "wait 1", "up down");
+        Assert.Equal(2f, play["Titel(Clone)"].transform.position.y);
     }
 
     [Fact]
