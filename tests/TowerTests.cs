@@ -130,6 +130,11 @@ public class TowerTests
         Assert.Equal(seat, play["Sitmensch5"].transform.position.y - play["GondelObject"].transform.position.y, 3);
         play.Do("send BugelObject1 bugelistauf", "wait 0.02");
         Assert.True(play.Saw("Sitmensch5: deactivated") && play.Saw("Mensch5: clip Moveback5 starts"), play.Printed);
+        var queue = Enumerable.Range(5, 9).ToArray();
+        play.Do(queue.Select(n => $"send Mensch{n} kassestehen").Append("wait 2.9").ToArray());
+        Assert.All(queue, n => Assert.Equal(0, play[$"Max{n}"].animation["walk"].speed));
+        play.Do("wait 0.2");
+        Assert.All(queue, n => Assert.Equal(0.8f, play[$"Max{n}"].animation["walk"].speed));
     }
 
     [Fact]

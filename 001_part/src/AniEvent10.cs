@@ -8,6 +8,7 @@ public class AniEvent10 : MonoBehaviour {
     public bool aniende;
     
 	public GameObject gondel;
+	bool stehen;               //wartet an der Kasse (kassestehen)
 
 	
   
@@ -29,7 +30,7 @@ public class AniEvent10 : MonoBehaviour {
     
     
     void Update(){
-        if (Bugelreihe1.bugelzu == false){
+        if (Bugelreihe1.bugelzu == false && stehen == false){
     	 	max.animation.Stop("idle");
             animation["Move10"].speed = 1;
  			max.animation["walk"].speed = 0.8f;
@@ -68,9 +69,11 @@ public class AniEvent10 : MonoBehaviour {
 	}
 	
 	IEnumerator kassestehen(){
+        stehen = true;
         max.animation["walk"].speed = 0;
         max.animation.Play("idle");
          yield return new WaitForSeconds(3);
+         stehen = false;
         max.animation.Stop("idle");
          max.animation["walk"].speed = 0.8f;
 		 max.animation.Play("walk");

@@ -8,6 +8,7 @@ public class AniEvent12 : MonoBehaviour {
     public bool aniende;
     
 	public GameObject gondel;
+	bool stehen;               //wartet an der Kasse (kassestehen)
 	
     
      void Start(){
@@ -26,7 +27,7 @@ public class AniEvent12 : MonoBehaviour {
     
     
     void Update(){
-        if (Bugelreihe1.bugelzu == false){
+        if (Bugelreihe1.bugelzu == false && stehen == false){
     	 	max.animation.Stop("idle");
             animation["Move12"].speed = 1;
  			max.animation["walk"].speed = 0.8f;
@@ -65,9 +66,11 @@ public class AniEvent12 : MonoBehaviour {
 	}
 	
 	IEnumerator kassestehen(){
+        stehen = true;
         max.animation["walk"].speed = 0;
         max.animation.Play("idle");
          yield return new WaitForSeconds(3);
+         stehen = false;
         max.animation.Stop("idle");
          max.animation["walk"].speed = 0.8f;
 		 max.animation.Play("walk");

@@ -10,6 +10,7 @@ public class AniEvent8 : MonoBehaviour {
      public GameObject max;
      public bool aniende;
      public GameObject gondel; 
+     bool stehen;               //wartet an der Kasse (kassestehen)
 
      void Start(){
    
@@ -31,7 +32,7 @@ void Update () {
        var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
 	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
 	var bugelzusperr = Bugelreihe1.bugelzu;
-  if( bugelzusperr == false){
+  if( bugelzusperr == false && stehen == false){
   
   max.animation.Stop("idle");
   animation["Move8"].speed = 1;  
@@ -99,9 +100,11 @@ void loge(){
 
  IEnumerator kassestehen(){ 
 
+   stehen = true;
    max.animation["walk"].speed = 0;
    max.animation.Play("idle"); 
    yield return new WaitForSeconds(3);
+   stehen = false;
    
    max.animation.Stop("idle");
   
