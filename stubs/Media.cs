@@ -211,6 +211,8 @@ namespace UnityEngine
             return true;
         }
 
+        public void Blend(string clip, float targetWeight = 1f, float fadeLength = 0.3f) => this[clip].enabled = true;
+
         public AnimationState PlayQueued(string clip, QueueMode mode)
         {
             if (!isPlaying) Play(clip);

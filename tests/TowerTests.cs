@@ -33,6 +33,8 @@ public class TowerTests
         var play = Turm("press b");
         Assert.True(play.Saw("BugelObject1: clip bugel1auf starts") && play.Saw("B11: clip bugel1auf 1 starts")
             && play.Saw("B84: clip bugel8auf 4 starts") && play.Saw("BugelObject5: clip bugel5auf starts"), play.Printed);
+        foreach (var row in new[] { 2, 3, 4 })
+            Assert.All(Enumerable.Range(1, 4), n => Assert.True(play[$"BugelObject{row}"].animation[$"bugel{row}auf {n}"].enabled));
         play.Do("send BugelObject1 bugelistauf", "wait 2");
         Assert.False(BugelNEU.bugelzu);
         Assert.True(play.Saw("Bugelkontrolllampen: material AUS") && play.Saw("FreigabeFußschalter: material normal"), play.Printed);

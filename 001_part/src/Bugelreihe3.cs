@@ -15,10 +15,10 @@ public void Update () {
 
 	if (Input.GetKey("b") && bugelfrei == true && bugelzu == true) {
 		
-		animation.Play("bugel3auf 1");
-		animation.Play("bugel3auf 2");
-		animation.Play("bugel3auf 3");
-		animation.Play("bugel3auf 4");
+		animation.Blend("bugel3auf 1");
+		animation.Blend("bugel3auf 2");
+		animation.Blend("bugel3auf 3");
+		animation.Blend("bugel3auf 4");
 			
 		}
 	
