@@ -119,6 +119,7 @@ public class TowerTests
         foreach (var drawn in new[] { "(170, 8, 20, 20) FalseLight", "(170, 40, 20, 20) FalseLight", "(170, 90, 20, 20) TrueLight",
             "(170, 72, 20, 20) GrauLight", "(20, 0, 190, 120) layout", "(20, 120, 150, 200) turm_oben" })
             Assert.Contains("texture " + drawn, play.Gui);
+        Assert.True(play.Gui.IndexOf("layout") < play.Gui.IndexOf("(170, 8, 20, 20)"), play.Gui);
     }
 
     [Fact]

@@ -27,6 +27,7 @@ public class GUIPT : MonoBehaviour
 
     public virtual void OnGUI()
     {
+        GUI.DrawTexture(new Rect(20, 0, 190, 120), layout);
         object motor = UnityRuntimeServices.GetProperty(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
         if (object.Equals(motor, true)) GUI.DrawTexture(new Rect(170, 8, 20, 20), TrueLight);
         if (object.Equals(motor, false)) GUI.DrawTexture(new Rect(170, 8, 20, 20), FalseLight);
@@ -47,7 +48,6 @@ public class GUIPT : MonoBehaviour
         }
 
         float trtp = GameObject.Find("GondelObject").transform.position.y;
-        GUI.DrawTexture(new Rect(20, 0, 190, 120), layout);
         GUI.DrawTexture(new Rect(20, 120, 150, 200), backgr);
         if (trtp == 5.03145f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_station);
         if (trtp == 5.692112f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_basis);
