@@ -176,10 +176,12 @@ public class TowerTests
     {
         var play = Turm("press escape");
         Assert.True(play.Saw("listener volume 0") && play.Gui.Contains("\"Pause\""), play.Printed);
+        Assert.Equal(0, Time.timeScale);
         play.Do("button ReadMe", "show Readme");
         Assert.True(play.Saw("Readme: GUITexture on") && play.Saw("GUITexture: shown Readme"), play.Printed);
         play.Do("button Fortsetzen");
         Assert.True(play.Saw("listener volume 1") && play.Saw("Readme: GUITexture off"), play.Printed);
+        Assert.Equal(1, Time.timeScale);
         play.Do("press escape", "button Beenden");
         Assert.True(Host.QuitRequested);
     }

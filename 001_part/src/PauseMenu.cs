@@ -34,12 +34,15 @@ public virtual void Update ()
 				{
 						pauseEnabled = false;
 
+			Time.timeScale = 1.0f;
 			AudioListener.volume = 1.0f; // from zero to one
 			Screen.showCursor = true;
+			Readme.guiTexture.enabled = false;
 				}
 				else if (pauseEnabled == false)
 				{
 			pauseEnabled = true;
+			Time.timeScale = 0.0f;
 			AudioListener.volume = 0.0f; // from zero to one
 			Screen.showCursor = true;
 
@@ -60,6 +63,7 @@ public virtual void OnGUI ()
 		if(GUI.Button(new Rect(Screen.width/2 - 100, Screen.height/2 - 50,250,50), "Fortsetzen"))
 			{
 				pauseEnabled = false;
+			Time.timeScale = 1.0f;
 			AudioListener.volume = 1.0f; // from zero to one
 			Screen.showCursor = true;
 
