@@ -16,6 +16,8 @@ public class LightShowTests
         Assert.Equal(z, e.z, 0.01);
     }
 
+    static int Count(Play play, string line) => play.Printed.Split(line).Length - 1;
+
     static void AtRest(Play play, string name) => Turned(play, name, 0, 0, 18.441f);
 
     [Fact] // job 16
@@ -32,6 +34,8 @@ public class LightShowTests
         play.Do("press 1");
         Assert.All(new[] { "Lichtleiste1", "TurmT2" }, name => Assert.Equal("AUS", play[name].renderer.material.name));
         AtRest(play, "schalter1");
+        play = new Play("turm").Do("down 1", "wait 0.3", "up 1", "wait 0.1");
+        Assert.Equal(1, Count(play, "Lauflicht: material Mat1\n"));
     }
 
     [Fact] // job 17
@@ -59,6 +63,9 @@ public class LightShowTests
         Assert.DoesNotContain("LichtSelfIllumin: material Mat3", play.Printed);
         play.Do("press backspace");
         Sees(play, "Licht: Light on", "Licht: light color RGBA(1, 1, 1, 1)", "LichtSelfIllumin: material Mat5");
+        play = new Play("turm").Do("down 3", "wait 1.5", "up 3", "wait 2");
+        Assert.Equal(1, Count(play, "Licht: light color RGBA(1, 0, 0, 1)"));
+        Assert.Equal(1, Count(play, "LichtSelfIllumin: material Mat1"));
     }
 
     [Fact] // job 19
@@ -98,6 +105,8 @@ public class LightShowTests
         play.Do("press 6", "wait 0.5", "press 0");
         Sees(play, "ft: light intensity 0");
         Assert.False(play.Script<ft>("ft").lichtwechselan);
+        play = new Play("turm").Do("down 6", "wait 1.5", "up 6", "wait 2");
+        Assert.Equal(1, Count(play, "ft: light color RGBA(1, 0, 1, 1)"));
     }
 
     [Fact] // job 22
@@ -188,6 +197,10 @@ public class LightShowTests
         Sees(play.Do("press v", "wait 2.1"), "testlight: material Mat2", "testlight1: material Mat2", "testlight2: material Mat2");
         Sees(play.Do("press c"), "testlight2: material Mat1");
         Sees(play.Do("press 9", "wait 0.2"), "  F: material AN", "  R: material AN");
+        play = new Play("frisbee").Do("down 7", "wait 0.9", "up 7");
+        Assert.Equal(1, Count(play, "Blitze: material AN"));
+        play.Do("down v", "wait 1.5", "up v", "wait 2");
+        Assert.All(new[] { "testlight", "testlight1", "testlight2" }, name => Assert.Equal(1, Count(play, name + ": material Mat1")));
     }
 
     [Fact] // job 30

@@ -24,7 +24,7 @@ public class Blitze : UnityEngine.MonoBehaviour
 
         public virtual void Update()
         {
-                if ( UnityEngine.Input.GetKey( "7" ) )
+                if ( UnityEngine.Input.GetKeyDown( "7" ) )
                 {
                         test = true;
                         StartCoroutine_Auto( Lichtwechsel() );

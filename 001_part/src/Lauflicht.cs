@@ -70,7 +70,7 @@ public class Lauflicht : MonoBehaviour
 
     public virtual void Update()
     {
-        if (Input.GetKey("1"))
+        if (Input.GetKeyDown("1"))
         {
             test = true;
             StartCoroutine("Lichtwechsel");

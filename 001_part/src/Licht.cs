@@ -12,7 +12,7 @@ public class Licht : MonoBehaviour {
 	}
 	
 	public void Update(){
-		if (Input.GetKey("3")) {
+		if (Input.GetKeyDown("3")) {
 			licht = true;
 			StartCoroutine("lichtwechsel");
 		}

@@ -14,7 +14,7 @@ public class LichtSelfIllumin : MonoBehaviour {
 	public bool strobe;
 
 	public void Update(){
-		if (Input.GetKey("3")) {
+		if (Input.GetKeyDown("3")) {
 			licht = true;
 			StartCoroutine("lichtwechsel");
 		}

@@ -70,7 +70,7 @@ public class ft : UnityEngine.MonoBehaviour
             ((UnityEngine.Component)this).light.intensity = 0f;
         }
 
-        if (UnityEngine.Input.GetKey("6"))
+        if (UnityEngine.Input.GetKeyDown("6"))
         {
             lichtwechselan = true;
             this.StartCoroutine("Lichtwechsel");

@@ -21,7 +21,7 @@ public class testlight1 : MonoBehaviour
     }
     public virtual void Update()
     {
-        if (Input.GetKey(KeyCode.V))
+        if (Input.GetKeyDown(KeyCode.V))
         {
             this.test = true;
             StartCoroutine(Lichtwechsel());
