@@ -136,6 +136,8 @@ public class LightShowTests
         Assert.Equal(0.7f, play["TagNacht"].light.intensity);
         Assert.Equal(1, play.Script<LensFlare>("TagNacht").brightness);
         Assert.Equal("skyboxMaterial2", RenderSettings.skybox.name);
+        play = new Play("turm").Do("press i", "wait 0.5", "press i", "wait 5.2");
+        Assert.Equal(1, Count(play, "dia_gelb1: material j"));
     }
 
     [Fact] // job 24

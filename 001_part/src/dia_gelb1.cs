@@ -46,6 +46,7 @@ public class dia_gelb1 : MonoBehaviour
 		if (Input.GetKeyUp(KeyCode.I))
 		{
 			an = true;
+			StopCoroutine("strahler");
 			StartCoroutine("strahler");
 		}
 		if (Input.GetKeyUp(KeyCode.K))

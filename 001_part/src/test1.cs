@@ -26,7 +26,8 @@ public class test1 : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKeyUp("7"))
         {
             this.test = true;
-            this.StartCoroutine_Auto(this.Lichtwechsel());
+            this.StopCoroutine("Lichtwechsel");
+            this.StartCoroutine("Lichtwechsel");
         }
 
         if ((UnityEngine.Input.GetKey("8")))
