@@ -215,7 +215,7 @@ public class LightShowTests
         AtRest(play, "schalter12");
     }
 
-    [Theory] // T toggles: a press within a second of switching off does not switch on again
+    [Theory] // T toggles: a press within a second of switching off, or the release of a long one, does not switch on again
     [InlineData("turm", "1", new[] { "Lichtleiste: material AN", "Lichtleiste1: material AN", "LichtleisteExta: material AN",
         "TurmT1: material AN", "Turm1T1: material AN" })]
     [InlineData("turm", "2", new[] { "BeleuchtungBudenStandlicht: material an", "LauflichtSchriftzug: material an",
@@ -231,6 +231,8 @@ public class LightShowTests
         foreach (var line in on) Assert.DoesNotContain(line, play.Printed);
         play.Do("wait 0.5", $"press {key}", "wait 0.6");
         Sees(play, on);
+        play.Do("wait 0.6").Do($"down {key}", "wait 1.2", $"up {key}", "wait 0.6"); // held past the second
+        foreach (var line in on) Assert.DoesNotContain(line, play.Printed);
     }
 
     [Theory] // Insert, a playing horn or jingle duck the music to 0.2

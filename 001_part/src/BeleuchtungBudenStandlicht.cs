@@ -33,6 +33,7 @@ public class BeleuchtungBudenStandlicht : MonoBehaviour {
 	{
 		renderer.material = aus;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("2")) yield return null;
 		test = false;
 				
 	}

@@ -31,6 +31,7 @@ public class BeleuchtungFront : MonoBehaviour {
 	{
 		renderer.material = aus;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("5")) yield return null;
 		test = false;
 				
 	}

@@ -32,6 +32,7 @@ public class BeleuchtungKasse : MonoBehaviour {
 	{
 		light.enabled = false;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("5")) yield return null;
 		test = false;
 		
 	}

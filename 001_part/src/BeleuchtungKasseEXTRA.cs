@@ -2,7 +2,7 @@
  * Toggles the ticket booth lighting with the 5 key. One press turns this object's Light on and
  * snaps five switch objects to their on angles. The next press snaps them back and turns the light
  * off. The flag test records the state: it is set when the booth goes on at key release, and the
- * warten coroutine clears it one second after the off-state begins.
+ * warten coroutine clears it one second after the off-state begins, or once 5 is up if it is held longer.
  */
 using UnityEngine;
 using System.Collections;
@@ -28,9 +28,8 @@ public class BeleuchtungKasseEXTRA : MonoBehaviour {
 	public void Update () {
 	
 		// This runs on release, so on the press that switches off, the key-down branch below has
-		// already run. test is still true at that release because warten waits a second before
-		// clearing it, which keeps this branch from firing again. Holding 5 longer than that
-		// second lets the release switch the booth back on.
+		// already run. test is still true at that release because warten clears it only a second
+		// after the press and once 5 is up, which keeps this branch from firing again.
 		if (Input.GetKeyUp ("5") && !test){
 			// Each switch is rotated one axis per assignment, and each later assignment reads back
 			// the axes written before it. schalter6 therefore ends at (-17.89722, 75.57448,
@@ -65,7 +64,7 @@ public class BeleuchtungKasseEXTRA : MonoBehaviour {
 		// This branch uses key-down while the branch above uses key-up, so switching off happens
 		// on the press and switching on happens on the release.
 		if (Input.GetKeyDown ("5") && test == true) {
-			// The light goes off in this same frame, but test is cleared only one second later.
+			// The light goes off in this same frame, but test is cleared only one second later, once 5 is up.
 			StartCoroutine(warten());
 		
 			// All five switches return to the same rest rotation of (0, 0, 18.441).
@@ -94,6 +93,7 @@ public class BeleuchtungKasseEXTRA : MonoBehaviour {
 	public IEnumerator warten(){
 		light.enabled = false;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("5")) yield return null;
 		test = false;
 	}
 }

@@ -41,6 +41,7 @@ public class FrisbeeSchriftzug : MonoBehaviour {
 		E1.renderer.material = AUS;
 		E2.renderer.material = AUS;
 		yield return new WaitForSeconds(1.0f);
+		while (Input.GetKey("9")) yield return null;
 		test=false;
 	}
 

@@ -21,6 +21,7 @@ public class LichtBuden : MonoBehaviour {
 		StopCoroutine("lichtwechsel");
 		renderer.material = aus;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("2")) yield return null;
 		test = false;
 	}
 	

@@ -22,6 +22,7 @@ public class LichtBuden1 : MonoBehaviour {
 		StopCoroutine("lichtwechsel");
 		renderer.material = aus;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("2")) yield return null;
 		test = false;
 	}
 	

@@ -22,6 +22,7 @@ public class Lichtleiste : MonoBehaviour {
          StopCoroutine("Licht");
         renderer.material = AUS;
         yield return new WaitForSeconds(1f);
+        while (Input.GetKey("1")) yield return null;
          test = false;
           
       }

@@ -22,6 +22,7 @@ public class Lichtleiste1 : MonoBehaviour {
          StopCoroutine("Licht1");
         renderer.material = AUS;
         yield return new WaitForSeconds(1f);
+        while (Input.GetKey("1")) yield return null;
          testl1 = false;
           
       }

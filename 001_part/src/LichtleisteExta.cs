@@ -71,6 +71,7 @@ public class LichtleisteExta : MonoBehaviour {
          StopCoroutine("Licht");
         renderer.material = AUS;
         yield return new WaitForSeconds(1f);
+        while (Input.GetKey("1")) yield return null;
          test = false;
           
       }

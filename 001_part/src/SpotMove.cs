@@ -20,6 +20,7 @@ public class SpotMove : MonoBehaviour {
 	public IEnumerator warten(){
 		spot = false;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("4")) yield return null;
 		test = false;
 	}
 	

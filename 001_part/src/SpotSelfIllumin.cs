@@ -18,6 +18,7 @@ public class SpotSelfIllumin : MonoBehaviour {
 	public IEnumerator warten(){
 			renderer.material = Mat0;
 			yield return new WaitForSeconds(1);
+			while (Input.GetKey("4")) yield return null;
 			test = false;
 	}
 }

@@ -20,6 +20,7 @@ public class Spots : MonoBehaviour {
 	public IEnumerator warten(){
 		light.enabled = false;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("4")) yield return null;
 		test = false;
 	}
 	

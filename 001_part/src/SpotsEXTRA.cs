@@ -1,8 +1,8 @@
 /*
  * Toggles the Light on this object with key 4 and turns schalter11 to match. A release while test
  * is false aims schalter11, enables the light and sets test. The next press turns schalter11 to a
- * rest angle and starts warten, which disables the light and clears test one second later, so the
- * release of that same press does nothing.
+ * rest angle and starts warten, which disables the light and clears test one second later, once 4
+ * is up, so the release of that same press does nothing.
  */
 using System;
 using UnityEngine;
@@ -64,8 +64,6 @@ public class SpotsEXTRA : MonoBehaviour
 			light.enabled = true;
 			test = true;
 		}
-		// If 4 is held for more than a second, warten has already cleared test by the release, and
-		// that release turns the light straight back on.
 		if (Input.GetKeyDown("4") && test == oh)
 		{
 			StartCoroutine_Auto(warten());
@@ -94,6 +92,7 @@ public class SpotsEXTRA : MonoBehaviour
 	{
 		light.enabled = false;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("4")) yield return null;
 		test = false;
 	}
 

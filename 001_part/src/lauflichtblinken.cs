@@ -38,6 +38,7 @@ public class lauflichtblinken : MonoBehaviour
 		StopCoroutine("lichtwechsel");
 		F13.renderer.material = AUS;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("2")) yield return null;
 		test = false;
 	}
 

@@ -1,8 +1,8 @@
 /*
  * Key 2 toggles a chaser over ten objects, using the same key and toggle logic as
  * lauflichtblinken. A release starts lichtwechsel by name. The next press runs warten, which stops
- * it, turns every object AUS and clears test a second later. lichtwechsel is a fixed 5.8 s program
- * of material swaps that repeats while test stays set.
+ * it, turns every object AUS and clears test a second later, once 2 is up. lichtwechsel is a
+ * fixed 5.8 s program of material swaps that repeats while test stays set.
  */
 using System;
 using UnityEngine;
@@ -36,8 +36,8 @@ public class lauflichter1 : MonoBehaviour
 	public GameObject R2;
 
 	/// <summary>
-	/// Set from the release that starts the chaser until one second after the press that stops it;
-	/// while set, presses of 2 stop rather than start.
+	/// Set from the release that starts the chaser until one second after the press that stops it
+	/// and until its release; while set, presses of 2 stop rather than start.
 	/// </summary>
 	public bool test;
 
@@ -72,6 +72,7 @@ public class lauflichter1 : MonoBehaviour
 		E2.renderer.material = AUS;
 		R2.renderer.material = AUS;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("2")) yield return null;
 		test = false;
 	}
 

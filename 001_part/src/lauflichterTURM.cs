@@ -1,7 +1,8 @@
 /*
  * Key 1 toggles a pattern on T1 and T2 with the same start and stop logic as the other chasers. A
  * release starts lichtwechsel by name; the next press runs warten, which stops it, sets both AUS
- * and clears test a second later. One pass of lichtwechsel lasts 4.7 s and ends with both AUS.
+ * and clears test a second later, once 1 is up. One pass of lichtwechsel lasts 4.7 s and ends with
+ * both AUS.
  */
 using System;
 using UnityEngine;
@@ -19,8 +20,8 @@ public class lauflichterTURM : MonoBehaviour
 	public GameObject T2;
 
 	/// <summary>
-	/// Set from the release that starts the pattern until a second after the press that stops it;
-	/// while set, presses of 1 stop rather than start.
+	/// Set from the release that starts the pattern until a second after the press that stops it
+	/// and until its release; while set, presses of 1 stop rather than start.
 	/// </summary>
 	public bool test;
 
@@ -46,6 +47,7 @@ public class lauflichterTURM : MonoBehaviour
 		T1.renderer.material = AUS;
 		T2.renderer.material = AUS;
 		yield return new WaitForSeconds(1);
+		while (Input.GetKey("1")) yield return null;
 		test = false;
 	}
 

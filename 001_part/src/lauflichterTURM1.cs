@@ -25,6 +25,7 @@ public class lauflichterTURM1 : UnityEngine.MonoBehaviour
                 T1.renderer.material = AUS;
                 T2.renderer.material = AUS;
                 yield return new UnityEngine.WaitForSeconds( 1 );
+                while ( UnityEngine.Input.GetKey( "1" ) ) yield return null;
                 test = false;
         }
 
