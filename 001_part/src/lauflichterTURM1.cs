@@ -93,6 +93,7 @@ public class lauflichterTURM1 : UnityEngine.MonoBehaviour
                         yield return new UnityEngine.WaitForSeconds( 0.3f );
                         T1.renderer.material = AUS;
                         T2.renderer.material = AUS;
+                        yield return new UnityEngine.WaitForSeconds( 0.3f );
                 }
         }
 }
