@@ -18,7 +18,7 @@ public class MusikAustausch : MonoBehaviour {
 	public void Update () 
 	{
 		Vector3 winkel;
-		if ((!audio.isPlaying)&&(audio.clip.isReadyToPlay) && (Input.GetKey(KeyCode.Z))) 
+		if ((!audio.isPlaying)&&(audio.clip != null)&&(audio.clip.isReadyToPlay) && (Input.GetKey(KeyCode.Z))) 
 		{ 
 			audio.mute = false;
 			audio.Play();
