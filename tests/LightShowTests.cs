@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -36,6 +37,8 @@ public class LightShowTests
         AtRest(play, "schalter1");
         play = new Play("turm").Do("down 1", "wait 0.3", "up 1", "wait 0.1");
         Assert.Equal(1, Count(play, "Lauflicht: material Mat1\n"));
+        play = new Play("turm").Do("press 1", "wait 0.2").Do("press 1", "wait 0.2"); // a second press starts over
+        Assert.DoesNotContain("Lauflicht: material Mat7", play.Printed);
     }
 
     [Fact] // job 17
@@ -66,6 +69,9 @@ public class LightShowTests
         play = new Play("turm").Do("down 3", "wait 1.5", "up 3", "wait 2");
         Assert.Equal(1, Count(play, "Licht: light color RGBA(1, 0, 0, 1)"));
         Assert.Equal(1, Count(play, "LichtSelfIllumin: material Mat1"));
+        play.Do("press 3", "wait 1.5").Do("press 3", "wait 0.9"); // a second press starts over
+        Assert.DoesNotContain("Licht: light color RGBA(0, 1, 0, 1)", play.Printed);
+        Assert.DoesNotContain("LichtSelfIllumin: material Mat3", play.Printed);
     }
 
     [Fact] // job 19
@@ -107,6 +113,8 @@ public class LightShowTests
         Assert.False(play.Script<ft>("ft").lichtwechselan);
         play = new Play("turm").Do("down 6", "wait 1.5", "up 6", "wait 2");
         Assert.Equal(1, Count(play, "ft: light color RGBA(1, 0, 1, 1)"));
+        play.Do("press 6", "wait 1.5").Do("press 6", "wait 0.9"); // a second press starts over
+        Assert.DoesNotContain("ft: light color RGBA(0, 1, 0, 1)", play.Printed);
     }
 
     [Fact] // job 22
@@ -203,6 +211,10 @@ public class LightShowTests
         Assert.Equal(1, Count(play, "Blitze: material AN"));
         play.Do("down v", "wait 1.5", "up v", "wait 2");
         Assert.All(new[] { "testlight", "testlight1", "testlight2" }, name => Assert.Equal(1, Count(play, name + ": material Mat1")));
+        play = new Play("frisbee").Do("press 7", "wait 0.3", "press 7", "wait 0.8"); // a second press starts over
+        Assert.Equal("AUS", play["Blitze"].renderer.material.name);
+        play.Do("press v", "wait 1.5").Do("press v", "wait 1.9"); // only each one's first steps again
+        Assert.Equal(new[] { 2, 0, 0 }, new[] { "testlight:", "testlight1:", "testlight2:" }.Select(name => Count(play, name)));
     }
 
     [Fact] // job 30

@@ -27,7 +27,8 @@ public class Blitze : UnityEngine.MonoBehaviour
                 if ( UnityEngine.Input.GetKeyDown( "7" ) )
                 {
                         test = true;
-                        StartCoroutine_Auto( Lichtwechsel() );
+                        StopCoroutine( "Lichtwechsel" );
+                        StartCoroutine( "Lichtwechsel" );
                 }
                 if ( UnityEngine.Input.GetKey( "8" ) )
                 {

@@ -73,6 +73,7 @@ public class Lauflicht : MonoBehaviour
         if (Input.GetKeyDown("1"))
         {
             test = true;
+            StopCoroutine("Lichtwechsel");
             StartCoroutine("Lichtwechsel");
         }
 

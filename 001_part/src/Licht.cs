@@ -14,6 +14,7 @@ public class Licht : MonoBehaviour {
 	public void Update(){
 		if (Input.GetKeyDown("3")) {
 			licht = true;
+			StopCoroutine("lichtwechsel");
 			StartCoroutine("lichtwechsel");
 		}
 		if (Input.GetKey("0")||Input.GetKeyDown("space")) {

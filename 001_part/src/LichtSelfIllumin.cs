@@ -16,6 +16,7 @@ public class LichtSelfIllumin : MonoBehaviour {
 	public void Update(){
 		if (Input.GetKeyDown("3")) {
 			licht = true;
+			StopCoroutine("lichtwechsel");
 			StartCoroutine("lichtwechsel");
 		}
 		if ((Input.GetKey("0") || Input.GetKeyDown("space"))) {

@@ -73,6 +73,7 @@ public class ft : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKeyDown("6"))
         {
             lichtwechselan = true;
+            this.StopCoroutine("Lichtwechsel");
             this.StartCoroutine("Lichtwechsel");
         }
 

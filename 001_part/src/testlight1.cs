@@ -24,7 +24,8 @@ public class testlight1 : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.V))
         {
             this.test = true;
-            StartCoroutine(Lichtwechsel());
+            StopCoroutine("Lichtwechsel");
+            StartCoroutine("Lichtwechsel");
         }
 
         if (Input.GetKey(KeyCode.C))
