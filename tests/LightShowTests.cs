@@ -211,8 +211,9 @@ public class LightShowTests
         Assert.Equal(1, Count(play, "Blitze: material AN"));
         play.Do("down v", "wait 1.5", "up v", "wait 2");
         Assert.All(new[] { "testlight", "testlight1", "testlight2" }, name => Assert.Equal(1, Count(play, name + ": material Mat1")));
-        play = new Play("frisbee").Do("press 7", "wait 0.3", "press 7", "wait 0.8"); // a second press starts over
-        Assert.Equal("AUS", play["Blitze"].renderer.material.name);
+        play = new Play("frisbee").Do("press 7", "wait 0.3", "press 7", "wait 0.7"); // a second press starts over
+        Assert.Equal("AN", play["UnteresLicht"].renderer.material.name);
+        Assert.Equal("AUS", play.Do("wait 0.1")["Blitze"].renderer.material.name);
         play.Do("press v", "wait 1.5").Do("press v", "wait 1.9"); // only each one's first steps again
         Assert.Equal(new[] { 2, 0, 0 }, new[] { "testlight:", "testlight1:", "testlight2:" }.Select(name => Count(play, name)));
     }

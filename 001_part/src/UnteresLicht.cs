@@ -29,7 +29,8 @@ public class UnteresLicht : UnityEngine.MonoBehaviour
         if (UnityEngine.Input.GetKeyDown("7"))
         {
             this.test = true;
-            this.StartCoroutine_Auto(this.Lichtwechsel());
+            this.StopCoroutine("Lichtwechsel");
+            this.StartCoroutine("Lichtwechsel");
         }
 
         if ((UnityEngine.Input.GetKeyDown("8")))
