@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityScript.Lang;
 
 public class Basis : MonoBehaviour 
 {
@@ -10,8 +11,8 @@ public class Basis : MonoBehaviour
 
         float position = transform.position.y;
 
-        var anlage = Komponenten.Wert(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
-        var bugelzu = Komponenten.Wert(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
+        var anlage = UnityRuntimeServices.GetProperty(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
+        var bugelzu = UnityRuntimeServices.GetProperty(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
 
         if (position == 5.03145f && Input.GetKey("q") && object.Equals(bugelzu, true) && object.Equals(anlage, true) && BugelNEU.funzfrei == sofort)
             animation.Play("Basis_auf");

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityScript.Lang;
 
 public class StartAnlage : MonoBehaviour {
     public Material normal;
@@ -7,7 +8,7 @@ public class StartAnlage : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
     {
-        var anlage = Komponenten.Wert(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
+        var anlage = UnityRuntimeServices.GetProperty(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
 
         if (object.Equals(anlage, true))
         renderer.material = gedruckt;

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityScript.Lang;
 
 public class StartFahrspiel : MonoBehaviour {
     public Material normal;
@@ -16,7 +17,7 @@ public class StartFahrspiel : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        var figur1Auto = Komponenten.Wert(gondel.GetComponent("AutoFahrfiguren"), "figur1");
+        var figur1Auto = UnityRuntimeServices.GetProperty(gondel.GetComponent("AutoFahrfiguren"), "figur1");
 
         if (Input.GetKey("v") && gondel.animation.isPlaying && object.Equals(figur1Auto, true))
         {
@@ -47,10 +48,10 @@ public class StartFahrspiel : MonoBehaviour {
     void OnMouseDown()
     {
         bool gedrückt = true;
-        var bugelzu = Komponenten.Wert(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
-        var anlage = Komponenten.Wert(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
+        var bugelzu = UnityRuntimeServices.GetProperty(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
+        var anlage = UnityRuntimeServices.GetProperty(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
 
-        var figur1 = Komponenten.Wert(GameObject.Find("GondelObject").GetComponent("AutoFahrfiguren"), "figur1");
+        var figur1 = UnityRuntimeServices.GetProperty(GameObject.Find("GondelObject").GetComponent("AutoFahrfiguren"), "figur1");
 
         if (gondel.transform.position.y == 5.03145f && object.Equals(bugelzu, true)
             && object.Equals(figur1, true) && object.Equals(anlage, true)  && BugelNEU.funzfrei ==gedrückt) 

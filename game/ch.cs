@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityScript.Lang;
 
 public class ch : MonoBehaviour {
     public Material normal;
@@ -16,7 +17,7 @@ public class ch : MonoBehaviour {
         bool gedrückt = true;
 
         float position = gondel.transform.position.y;
-        var bugelzu = Komponenten.Wert(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
+        var bugelzu = UnityRuntimeServices.GetProperty(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
 
         if (position == 5.03145f && AnlageAusEin.motor == gedrückt && object.Equals(bugelzu, true) && BugelNEU.funzfrei == gedrückt)
         {
