@@ -10,74 +10,74 @@ public class CameraChange : UnityEngine.MonoBehaviour
     public CameraChange() {}
     public virtual void Start()
     {
-        ((UnityEngine.Behaviour) camera1).enabled = true;
-        ((UnityEngine.Behaviour) camera2).enabled = false;
-        ((UnityEngine.Behaviour) camera3).enabled = false;
-        ((UnityEngine.Behaviour) camera4).enabled = false;
-        ((UnityEngine.Behaviour) camera5).enabled = false;
-        ((UnityEngine.Behaviour) OnrideCamera).enabled = false;
+        camera1.enabled = true;
+        camera2.enabled = false;
+        camera3.enabled = false;
+        camera4.enabled = false;
+        camera5.enabled = false;
+        OnrideCamera.enabled = false;
     }
 
     public virtual void Update()
     {
         if (UnityEngine.Input.GetKey("f1"))
         {
-            ((UnityEngine.Behaviour) camera1).enabled = true;
-            ((UnityEngine.Behaviour) camera2).enabled = false;
-            ((UnityEngine.Behaviour) camera3).enabled = false;
-            ((UnityEngine.Behaviour) camera4).enabled = false;
-            ((UnityEngine.Behaviour) camera5).enabled = false;
-            ((UnityEngine.Behaviour) OnrideCamera).enabled = false;
+            camera1.enabled = true;
+            camera2.enabled = false;
+            camera3.enabled = false;
+            camera4.enabled = false;
+            camera5.enabled = false;
+            OnrideCamera.enabled = false;
         }
 
         if (UnityEngine.Input.GetKey("f2"))
         {
-            ((UnityEngine.Behaviour) camera1).enabled = false;
-            ((UnityEngine.Behaviour) camera2).enabled = true;
-            ((UnityEngine.Behaviour) camera3).enabled = false;
-            ((UnityEngine.Behaviour) camera4).enabled = false;
-            ((UnityEngine.Behaviour) camera5).enabled = false;
-            ((UnityEngine.Behaviour) OnrideCamera).enabled = false;
+            camera1.enabled = false;
+            camera2.enabled = true;
+            camera3.enabled = false;
+            camera4.enabled = false;
+            camera5.enabled = false;
+            OnrideCamera.enabled = false;
         }
 
         if (UnityEngine.Input.GetKey("f3"))
         {
-            ((UnityEngine.Behaviour) camera1).enabled = false;
-            ((UnityEngine.Behaviour) camera2).enabled = false;
-            ((UnityEngine.Behaviour) camera3).enabled = true;
-            ((UnityEngine.Behaviour) camera4).enabled = false;
-            ((UnityEngine.Behaviour) camera5).enabled = false;
-            ((UnityEngine.Behaviour) OnrideCamera).enabled = false;
+            camera1.enabled = false;
+            camera2.enabled = false;
+            camera3.enabled = true;
+            camera4.enabled = false;
+            camera5.enabled = false;
+            OnrideCamera.enabled = false;
         }
 
         if (UnityEngine.Input.GetKey("f4"))
         {
-            ((UnityEngine.Behaviour) camera1).enabled = false;
-            ((UnityEngine.Behaviour) camera2).enabled = false;
-            ((UnityEngine.Behaviour) camera3).enabled = false;
-            ((UnityEngine.Behaviour) camera4).enabled = true;
-            ((UnityEngine.Behaviour) camera5).enabled = false;
-            ((UnityEngine.Behaviour) OnrideCamera).enabled = false;
+            camera1.enabled = false;
+            camera2.enabled = false;
+            camera3.enabled = false;
+            camera4.enabled = true;
+            camera5.enabled = false;
+            OnrideCamera.enabled = false;
         }
 
         if (UnityEngine.Input.GetKey("f5"))
         {
-            ((UnityEngine.Behaviour) camera1).enabled = false;
-            ((UnityEngine.Behaviour) camera2).enabled = false;
-            ((UnityEngine.Behaviour) camera3).enabled = false;
-            ((UnityEngine.Behaviour) camera4).enabled = false;
-            ((UnityEngine.Behaviour) camera5).enabled = true;
-            ((UnityEngine.Behaviour) OnrideCamera).enabled = false;
+            camera1.enabled = false;
+            camera2.enabled = false;
+            camera3.enabled = false;
+            camera4.enabled = false;
+            camera5.enabled = true;
+            OnrideCamera.enabled = false;
         }
 
         if (UnityEngine.Input.GetKey("o"))
         {
-            ((UnityEngine.Behaviour) camera1).enabled = false;
-            ((UnityEngine.Behaviour) camera2).enabled = false;
-            ((UnityEngine.Behaviour) camera3).enabled = false;
-            ((UnityEngine.Behaviour) camera4).enabled = false;
-            ((UnityEngine.Behaviour) camera5).enabled = false;
-            ((UnityEngine.Behaviour) OnrideCamera).enabled = true;
+            camera1.enabled = false;
+            camera2.enabled = false;
+            camera3.enabled = false;
+            camera4.enabled = false;
+            camera5.enabled = false;
+            OnrideCamera.enabled = true;
         }
 
     }

@@ -9,12 +9,12 @@ public class Gondelbeleuchtung : UnityEngine.MonoBehaviour
     {
         if ((UnityEngine.Input.GetKey("7")))
         {
-            ((UnityEngine.Component)this).renderer.material = this.AN;
+            renderer.material = this.AN;
         }
 
         if ((UnityEngine.Input.GetKey("8")))
         {
-            ((UnityEngine.Component)this).renderer.material = this.AUS;
+            renderer.material = this.AUS;
         }
     }
 

@@ -7,22 +7,22 @@ public class Hupe : UnityEngine.MonoBehaviour
     {
         if (UnityEngine.Input.GetKeyDown("h"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.mn;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.mn;
+            audio.Play();
         }
 
         if ((UnityEngine.Input.GetKeyUp("h")))
         {
-            ((UnityEngine.Component)this).audio.Stop();
+            audio.Stop();
         }
 
         if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.Insert)))
         {
-            ((UnityEngine.Component)this).audio.volume = 0.2f;
+            audio.volume = 0.2f;
         }
         else
         {
-            ((UnityEngine.Component)this).audio.volume = 1f;
+            audio.volume = 1f;
         }
     }
 

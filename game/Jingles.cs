@@ -20,95 +20,95 @@ public class Jingles : UnityEngine.MonoBehaviour
     {
         if (UnityEngine.Input.GetKeyUp("f6"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle1;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle1;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f7"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle2;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle2;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f8"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle3;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle3;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f9"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle4;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle4;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f10"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle5;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle5;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f11"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle6;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle6;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f12"))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle7;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle7;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f6") && UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle8;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle8;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f7") && UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle9;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle9;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f8") && UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle10;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle10;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f9") && UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle11;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle11;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f10") && UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle12;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle12;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f11") && UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle13;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle13;
+            audio.Play();
         }
 
         if (UnityEngine.Input.GetKeyUp("f12") && UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift))
         {
-            ((UnityEngine.Component)this).audio.clip = this.Jingle14;
-            ((UnityEngine.Component)this).audio.Play();
+            audio.clip = this.Jingle14;
+            audio.Play();
         }
 
         if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.Insert)))
         {
-            ((UnityEngine.Component)this).audio.volume = 0.2f;
+            audio.volume = 0.2f;
         }
         else
         {
-            ((UnityEngine.Component)this).audio.volume = 1f;
+            audio.volume = 1f;
         }
     }
 

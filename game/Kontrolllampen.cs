@@ -19,7 +19,7 @@ public class Kontrolllampen : UnityEngine.MonoBehaviour
         }
 
         UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("RestObject");
-        float eulerAngles = (float) gameObject2.transform.eulerAngles.y;
+        float eulerAngles = gameObject2.transform.eulerAngles.y;
         if (!(eulerAngles <= 1.5f))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 30f, 15f, 15f), this.FalseLight);
@@ -31,7 +31,7 @@ public class Kontrolllampen : UnityEngine.MonoBehaviour
         }
 
         UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find("GondelkreuzObject");
-        float eulerAngles3 = (float) gameObject3.transform.eulerAngles.y;
+        float eulerAngles3 = gameObject3.transform.eulerAngles.y;
         if (!(eulerAngles3 <= 1.5f))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 50f, 15f, 15f), this.FalseLight);
@@ -42,7 +42,7 @@ public class Kontrolllampen : UnityEngine.MonoBehaviour
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 50f, 15f, 15f), this.TrueLight);
         }
 
-        object schalter = UnityScript.Lang.UnityRuntimeServices.GetProperty((object) ((UnityEngine.Component) UnityEngine.GameObject.Find("Halter1Object").GetComponent("halter1")), "geschlossen1");
+        object schalter = UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityEngine.GameObject.Find("Halter1Object").GetComponent("halter1"), "geschlossen1");
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 93f, 15f, 15f), this.TrueLight);

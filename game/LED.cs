@@ -33,7 +33,7 @@ public class LED : MonoBehaviour
         if (led == ledtrue)
         {
             renderer.material = led1;
-            renderer.material.mainTextureOffset = new Vector2(offset1, (float)0);
+            renderer.material.mainTextureOffset = new Vector2(offset1, 0);
         }
 
         if (led == false)
@@ -45,11 +45,11 @@ public class LED : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        if (GUI.Button(new Rect(Screen.width - 120, (float)0, 120, 30), "LED-Display")) menuan = true;
+        if (GUI.Button(new Rect(Screen.width - 120, 0, 120, 30), "LED-Display")) menuan = true;
         if (menuan)
         {
-            if (GUI.Button(new Rect(Screen.width - 120, (float)30, 120, 30), "DER HÖCHSTE TRANSPORTABLE FREIFALLTURM")) led = true;
-            if (GUI.Button(new Rect(Screen.width - 120, (float)60, 120, 30), "www.freefall-ride.example")) led = false;
+            if (GUI.Button(new Rect(Screen.width - 120, 30, 120, 30), "DER HÖCHSTE TRANSPORTABLE FREIFALLTURM")) led = true;
+            if (GUI.Button(new Rect(Screen.width - 120, 60, 120, 30), "www.freefall-ride.example")) led = false;
         }
     }
 }

@@ -9,7 +9,7 @@ public class LauflichtSchriftzug : MonoBehaviour
 
     public Material an;
 
-    public float wartestart = (float)0;
+    public float wartestart = 0;
 
     public float wert1;
 

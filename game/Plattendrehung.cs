@@ -19,38 +19,38 @@ public class Plattendrehung : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        object schalter = UnityScript.Lang.UnityRuntimeServices.GetProperty((object) ((UnityEngine.Component) UnityEngine.GameObject.Find("Halter1Object").GetComponent("halter1")), "geschlossen1");
+        object schalter = UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityEngine.GameObject.Find("Halter1Object").GetComponent("halter1"), "geschlossen1");
         if ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true) && UnityEngine.Input.GetKey("w")))
         {
             Plattendrehung.rotation = rotation + 0.05f;
-            ((UnityEngine.Component)this).transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
+            transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
         }
         else
         {
-            ((UnityEngine.Component)this).transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
+            transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
         }
 
-        if (!(rotation <= (float) 18)) rotation = (float) 18;
+        if (!(rotation <= 18)) rotation = 18;
         if ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true) && UnityEngine.Input.GetKey("s")))
         {
             Plattendrehung.rotation = rotation - 0.05f;
-            ((UnityEngine.Component)this).transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
+            transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
         }
         else
         {
-            ((UnityEngine.Component)this).transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
+            transform.Rotate(0f, (rotation * UnityEngine.Time.deltaTime), 0f);
         }
 
-        if (!(rotation >= (float) -18)) rotation = (float) -18;
-        float abc = (float) (((float) 18) / rotation);
-        float computer = (float) (((float) 100) / abc);
+        if (!(rotation >= -18)) rotation = -18;
+        float abc = 18 / rotation;
+        float computer = 100 / abc;
         this.GuiPlatte.text = UnityEngine.Mathf.Round(computer).ToString();
         float y = UnityEngine.GameObject.Find("Gondel").transform.position.y;
         if ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true) && !(y >= 5)) && !(rotation >= 1.2f) && !(rotation <= -1.2f) && UnityEngine.Input.GetKey("x"))
         {
             System.Single num3;
-            num3 = UnityEngine.Mathf.MoveTowardsAngle(((UnityEngine.Component)this).transform.eulerAngles.y, (float) this.target, (float) this.speed * UnityEngine.Time.deltaTime);
-            ((UnityEngine.Component)this).transform.eulerAngles = new UnityEngine.Vector3(0f, num3, 0f);
+            num3 = UnityEngine.Mathf.MoveTowardsAngle(transform.eulerAngles.y, this.target, this.speed * UnityEngine.Time.deltaTime);
+            transform.eulerAngles = new UnityEngine.Vector3(0f, num3, 0f);
             Plattendrehung.rotation = 0f;
         }
     }

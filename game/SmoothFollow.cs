@@ -25,7 +25,7 @@ public class SmoothFollow : MonoBehaviour
     /// </summary>
     public void LateUpdate()
     {
-        if (!(bool)(target)) return;
+        if (!target) return;
         var wantedRotationAngle = target.eulerAngles.y;
         var wantedHeight = target.position.y + height;
         var currentRotationAngle = transform.eulerAngles.y;

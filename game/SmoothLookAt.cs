@@ -20,7 +20,7 @@ public class SmoothLookAt : MonoBehaviour
     /// </summary>
     public void LateUpdate()
     {
-        if ((bool)(target))
+        if (target)
             if (smooth)
             {
                 var rotation = Quaternion.LookRotation(target.position - transform.position);
@@ -33,7 +33,7 @@ public class SmoothLookAt : MonoBehaviour
     public void Start()
     {
         // Stops physics from turning the body, so only the code above sets its rotation.
-        if ((bool)(rigidbody))
+        if (rigidbody)
             rigidbody.freezeRotation = true;
     }
 }

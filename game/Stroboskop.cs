@@ -22,9 +22,9 @@ public class Stroboskop : UnityEngine.MonoBehaviour
         bool running = true;
         while (strobe == running)
         {
-            ((UnityEngine.Component)this).light.intensity = 5f;
+            light.intensity = 5f;
             yield return new UnityEngine.WaitForSeconds(0.001f);
-            ((UnityEngine.Component)this).light.intensity = 0f;
+            light.intensity = 0f;
             yield return new UnityEngine.WaitForSeconds(0.001f);
         }
     }

@@ -10,28 +10,28 @@ public class TagNacht : UnityEngine.MonoBehaviour
 
         if ((UnityEngine.Input.GetKey("i")))
         {
-            ((UnityEngine.Component)this).light.intensity = ((UnityEngine.Component)this).light.intensity + 0.01f;
+            light.intensity = light.intensity + 0.01f;
             this.lf.brightness = this.lf.brightness + 0.02f;
         }
 
-        if (!(((UnityEngine.Component)this).light.intensity <= 0.7f))
+        if (!(light.intensity <= 0.7f))
         {
-            ((UnityEngine.Component)this).light.intensity = 0.7f;
+            light.intensity = 0.7f;
             this.lf.brightness = 1f;
         }
 
         if ((UnityEngine.Input.GetKey("k")))
         {
-            ((UnityEngine.Component)this).light.intensity = ((UnityEngine.Component)this).light.intensity - 0.01f;
+            light.intensity = light.intensity - 0.01f;
             this.lf.brightness = this.lf.brightness - 0.02f;
         }
 
-        if (((UnityEngine.Component)this).light.intensity == 0f)
+        if (light.intensity == 0f)
         {
             UnityEngine.RenderSettings.skybox = this.skyboxMaterial;
         }
 
-        if (!(((UnityEngine.Component)this).light.intensity <= 0.1f))
+        if (!(light.intensity <= 0.1f))
         {
             UnityEngine.RenderSettings.skybox = this.skyboxMaterial2;
         }
@@ -39,7 +39,7 @@ public class TagNacht : UnityEngine.MonoBehaviour
 
     public virtual void Main()
     {
-        ((UnityEngine.Component)this).light.intensity = 0.3f;
+        light.intensity = 0.3f;
         this.lf.brightness = 0.1f;
     }
 }

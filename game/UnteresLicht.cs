@@ -17,9 +17,9 @@ public class UnteresLicht : UnityEngine.MonoBehaviour
         while (this.test == running)
         {
             yield return new UnityEngine.WaitForSeconds(this.zeit);
-            ((UnityEngine.Component)this).renderer.material = this.AN;
+            renderer.material = this.AN;
             yield return new UnityEngine.WaitForSeconds(this.zeit2);
-            ((UnityEngine.Component)this).renderer.material = this.AUS;
+            renderer.material = this.AUS;
             yield return new UnityEngine.WaitForSeconds(this.zeit3);
         }
     }
@@ -35,7 +35,7 @@ public class UnteresLicht : UnityEngine.MonoBehaviour
 
         if ((UnityEngine.Input.GetKeyDown("8")))
         {
-            ((UnityEngine.Component)this).renderer.material = this.AUS;
+            renderer.material = this.AUS;
             this.test = false;
         }
     }

@@ -9,14 +9,14 @@ public class ft : UnityEngine.MonoBehaviour
         bool running = true;
         while (lichtwechselan == running)
         {
-            ((UnityEngine.Component)this).light.intensity = 2f;
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.magenta;
+            light.intensity = 2f;
+            light.color = UnityEngine.Color.magenta;
             yield return new UnityEngine.WaitForSeconds(1f);
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.cyan;
+            light.color = UnityEngine.Color.cyan;
             yield return new UnityEngine.WaitForSeconds(1f);
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.green;
+            light.color = UnityEngine.Color.green;
             yield return new UnityEngine.WaitForSeconds(1f);
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.yellow;
+            light.color = UnityEngine.Color.yellow;
             yield return new UnityEngine.WaitForSeconds(1f);
         }
     }
@@ -27,47 +27,47 @@ public class ft : UnityEngine.MonoBehaviour
         {
             lichtwechselan = false;
             this.StopCoroutine("Lichtwechsel");
-            ((UnityEngine.Component)this).light.intensity = 2f;
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.red;
+            light.intensity = 2f;
+            light.color = UnityEngine.Color.red;
         }
 
         if (UnityEngine.Input.GetKey("2"))
         {
             lichtwechselan = false;
             this.StopCoroutine("Lichtwechsel");
-            ((UnityEngine.Component)this).light.intensity = 2f;
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.yellow;
+            light.intensity = 2f;
+            light.color = UnityEngine.Color.yellow;
         }
 
         if (UnityEngine.Input.GetKey("3"))
         {
             lichtwechselan = false;
             this.StopCoroutine("Lichtwechsel");
-            ((UnityEngine.Component)this).light.intensity = 2f;
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.green;
+            light.intensity = 2f;
+            light.color = UnityEngine.Color.green;
         }
 
         if (UnityEngine.Input.GetKey("4"))
         {
             lichtwechselan = false;
             this.StopCoroutine("Lichtwechsel");
-            ((UnityEngine.Component)this).light.intensity = 2f;
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.blue;
+            light.intensity = 2f;
+            light.color = UnityEngine.Color.blue;
         }
 
         if (UnityEngine.Input.GetKey("5"))
         {
             lichtwechselan = false;
             this.StopCoroutine("Lichtwechsel");
-            ((UnityEngine.Component)this).light.intensity = 2f;
-            ((UnityEngine.Component)this).light.color = UnityEngine.Color.white;
+            light.intensity = 2f;
+            light.color = UnityEngine.Color.white;
         }
 
         if (UnityEngine.Input.GetKey("0"))
         {
             lichtwechselan = false;
             this.StopCoroutine("Lichtwechsel");
-            ((UnityEngine.Component)this).light.intensity = 0f;
+            light.intensity = 0f;
         }
 
         if (UnityEngine.Input.GetKeyDown("6"))
@@ -92,18 +92,18 @@ public class ft : UnityEngine.MonoBehaviour
     public virtual System.Collections.IEnumerator strobo()
     {
         bool running = true;
-        ((UnityEngine.Component)this).light.color = UnityEngine.Color.white;
+        light.color = UnityEngine.Color.white;
         while (strobe == running)
         {
-            ((UnityEngine.Component)this).light.intensity = 5f;
+            light.intensity = 5f;
             yield return new UnityEngine.WaitForSeconds(0.0001f);
-            ((UnityEngine.Component)this).light.intensity = 0f;
+            light.intensity = 0f;
             yield return new UnityEngine.WaitForSeconds(0.0001f);
         }
     }
 
     public virtual void Main()
     {
-        ((UnityEngine.Component)this).light.intensity = 0f;
+        light.intensity = 0f;
     }
 }

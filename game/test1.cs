@@ -14,9 +14,9 @@ public class test1 : UnityEngine.MonoBehaviour
         yield return new UnityEngine.WaitForSeconds(this.zeit);
         while (this.test == running)
         {
-            ((UnityEngine.Component)this).renderer.material = this.AN;
+            renderer.material = this.AN;
             yield return new UnityEngine.WaitForSeconds(0.1f);
-            ((UnityEngine.Component)this).renderer.material = this.AUS;
+            renderer.material = this.AUS;
             yield return new UnityEngine.WaitForSeconds(0.4f);
         }
     }
@@ -32,7 +32,7 @@ public class test1 : UnityEngine.MonoBehaviour
 
         if ((UnityEngine.Input.GetKey("8")))
         {
-            ((UnityEngine.Component)this).renderer.material = this.AUS;
+            renderer.material = this.AUS;
             this.test = false;
         }
     }
