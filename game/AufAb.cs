@@ -7,9 +7,8 @@ public class AufAb : UnityEngine.MonoBehaviour
         public bool zwei;
         public virtual void Update()
         {
-                bool wahr = true;
                 bool halterGeschlossen = Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityEngine.GameObject.Find("Halter1Object").GetComponent("halter1"), "geschlossen1"), true);
-                if (halterGeschlossen && !( oben ) && eins == wahr && UnityEngine.Input.GetKey( "q" ))
+                if (halterGeschlossen && !( oben ) && eins == true && UnityEngine.Input.GetKey( "q" ))
                 {
                         animation.PlayQueued( "auf", UnityEngine.QueueMode.CompleteOthers );
                         eins = false;
@@ -18,7 +17,7 @@ public class AufAb : UnityEngine.MonoBehaviour
                 float hoehe = transform.position.y;
                 UnityEngine.GameObject gondel = UnityEngine.GameObject.Find( "GondelObject" );
                 float gondelWinkel = gondel.transform.eulerAngles.z;
-                if (!(gondelWinkel >= 1.0f) && oben == wahr && zwei == wahr && !(hoehe <= 15.5f) && UnityEngine.Input.GetKey( "a" ))
+                if (!(gondelWinkel >= 1.0f) && oben == true && zwei == true && !(hoehe <= 15.5f) && UnityEngine.Input.GetKey( "a" ))
                 {
                         animation.PlayQueued( "ab", UnityEngine.QueueMode.CompleteOthers );
                         eins = true;

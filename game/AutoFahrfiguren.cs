@@ -9,7 +9,6 @@ public AudioClip fallvo_m;
 
 void Update () {
 
-bool nichtsperr = true;
 
 var anlage = GameObject.Find("AnlageAusEin");
 var motorscript = anlage.GetComponent("AnlageAusEin");
@@ -24,10 +23,10 @@ var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObje
  if (Input.GetKey ("t"))  figur1 = true;     //wenn t-Taste
  if (Input.GetKey ("g"))  figur1 = false;    //wenn g-Taste
 
- if (start == 5.03145f && Input.GetKey ("v") && bugelzusperr == true && motor == true && figur1 == true && BugelNEU.funzfrei == nichtsperr)
+ if (start == 5.03145f && Input.GetKey ("v") && bugelzusperr == true && motor == true && figur1 == true && BugelNEU.funzfrei == true)
     {animation.Play ("Auto1");}
     
- if (start == 5.03145f && Input.GetKey ("v") && bugelzusperr == true && motor == true && figur1 == false && BugelNEU.funzfrei == nichtsperr)
+ if (start == 5.03145f && Input.GetKey ("v") && bugelzusperr == true && motor == true && figur1 == false && BugelNEU.funzfrei == true)
     {animation.Play ("Auto2");}
 
 

@@ -9,17 +9,16 @@ public class BeleuchtungBudenStandlicht : MonoBehaviour {
 	
 	void Update () 
 	{
-		bool gedrückt = true;
 		
 
 		if (Input.GetKeyUp ("2") && test == false) 
 		{
-			test = gedrückt;
+			test = true;
 			renderer.material = an;
 		
 		}
 
-		if (Input.GetKeyDown ("2") && test == gedrückt) {
+		if (Input.GetKeyDown ("2") && test == true) {
 			StartCoroutine(warten());
 		
 				} 

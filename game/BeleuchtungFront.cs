@@ -9,16 +9,15 @@ public class BeleuchtungFront : MonoBehaviour {
 	
 	void Update () 
 	{
-		bool gedrückt = true;
 		
 		if (Input.GetKeyUp ("5") && test == false) 
 		{
-			test = gedrückt;
+			test = true;
 			renderer.material = an;
 		
 		}
 			
-		if (Input.GetKeyDown ("5") && test == gedrückt) {
+		if (Input.GetKeyDown ("5") && test == true) {
 			StartCoroutine(warten());
 		
 				} 

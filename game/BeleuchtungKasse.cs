@@ -15,15 +15,14 @@ public class BeleuchtungKasse : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool gedrückt = true;
 		
 		if (Input.GetKeyUp ("5") && test == false) 
 		{
-			light.enabled = gedrückt;
-			test = gedrückt;
+			light.enabled = true;
+			test = true;
 		}
 		
-		if (Input.GetKeyDown ("5") && test == gedrückt) {
+		if (Input.GetKeyDown ("5") && test == true) {
 			StartCoroutine(warten());
 		}
 	}

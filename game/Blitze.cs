@@ -9,8 +9,7 @@ public class Blitze : UnityEngine.MonoBehaviour
         public bool test;
         public virtual System.Collections.IEnumerator Lichtwechsel()
         {
-                bool wahr = true;
-                for (                                                                            ; test == wahr; )
+                while (test == true)
                 {
                         yield return new UnityEngine.WaitForSeconds( zeit );
                         renderer.material = AN;

@@ -7,7 +7,6 @@ public class FloorAnzeige : MonoBehaviour
 {
     public virtual void Update()
     {	
-        bool schnellrichtung1 = true;
         float trtp = GameObject.Find("GondelObject").transform.position.y;
         object schnell = UnityRuntimeServices.GetProperty(GameObject.Find("GondelObject").GetComponent("Hochfahrten"), "schnell");
         object bugelzusperre = UnityRuntimeServices.GetProperty(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
@@ -30,7 +29,7 @@ public class FloorAnzeige : MonoBehaviour
         if (trtp == 32.96879f && Input.GetKey("d")) animation.Play("fvm_unten");
         if (trtp == 32.96879f && Input.GetKey("c")) animation.Play("fvm_basis");
         if (trtp == 13.15754f && Input.GetKey("c")) animation.Play("fvu_basis");
-        if (trtp == 5.03145f && Input.GetKey("v") && object.Equals(bugelzusperre, true) && AutoFahrfiguren.figur1 == schnellrichtung1) animation.Play("fAuto1");
+        if (trtp == 5.03145f && Input.GetKey("v") && object.Equals(bugelzusperre, true) && AutoFahrfiguren.figur1 == true) animation.Play("fAuto1");
         if (trtp == 5.03145f && Input.GetKey("v") && object.Equals(bugelzusperre, true) && AutoFahrfiguren.figur1 == false) animation.Play("fAuto2");
         if (trtp == 62.75676f && Input.GetKey("y")) animation.Play("fvo_basisabsenken");
         if (trtp == 32.96879f && Input.GetKey("y")) animation.Play("fvo_mitteabsenken");

@@ -11,7 +11,6 @@ public class FrisbeeSchriftzug : MonoBehaviour {
 
 	public virtual void Update()
 	{
-		var einmal = true;
 		if(Input.GetKeyUp("9"))
 		{
 			if(test == false)
@@ -23,7 +22,7 @@ public class FrisbeeSchriftzug : MonoBehaviour {
 
 		if(Input.GetKeyDown("9"))
 		{
-			if(test == einmal)
+			if(test == true)
 			{
 				StartCoroutine(warten());
 			}

@@ -21,19 +21,18 @@ public GameObject zeiger;
 
 void OnMouseDown () {
 
-  bool ja = true;
  
   var start = gondel.transform.position.y;
 //==============================Abfahrt----------------------------------------------------------------
 
- if (Hochfahrten.schnell == ja && start == 5.692112f && AnlageAusEin.motor == ja)  {
+ if (Hochfahrten.schnell == true && start == 5.692112f && AnlageAusEin.motor == true)  {
            renderer.material = gedruckt;
            gondel.animation.Play ("vbhoch_schnell_unten");        //Animation für V Boden unter Halle
            zeiger.animation.Play ("fvbhoch_schnell_unten");       //Animation für Fahrzeiger V Boden unter Halle
            StartCoroutine("waiting3");
       }
    
- if (Hochfahrten.schnell == false && start == 5.692112f && AnlageAusEin.motor == ja)  {
+ if (Hochfahrten.schnell == false && start == 5.692112f && AnlageAusEin.motor == true)  {
            renderer.material = gedruckt;
            gondel.animation.Play ("vbhoch_langsam_unten");         //Animation für V   
            zeiger.animation.Play ("fvbhoch_langsam_unten");        
@@ -47,14 +46,13 @@ void OnMouseDown () {
 //==========================Fusschalter runter
 void Update () {
    
-   bool ja = true;
    
-   if (Input.GetKey ("x") && gondel.animation["vbhoch_schnell_unten"].enabled == ja )   {
+   if (Input.GetKey ("x") && gondel.animation["vbhoch_schnell_unten"].enabled == true )   {
          renderer.material = gedruckt;
          StartCoroutine("waiting3");
         }
 
-    if (Input.GetKey ("x") && gondel.animation["vbhoch_langsam_unten"].enabled == ja )   {
+    if (Input.GetKey ("x") && gondel.animation["vbhoch_langsam_unten"].enabled == true )   {
          renderer.material = gedruckt;
          StartCoroutine("waiting6");
         }

@@ -20,18 +20,17 @@ public GameObject zeiger;
 //================================OnMouseDown
 
 void OnMouseDown () {
-bool ja = true;
 var start = gondel.transform.position.y;
 //==============================Abfahrt----------------------------------------------------------------
 
- if (Hochfahrten.schnell == ja && start == 5.692112f && AnlageAusEin.motor == ja )  {
+ if (Hochfahrten.schnell == true && start == 5.692112f && AnlageAusEin.motor == true )  {
            renderer.material = gedruckt;
            gondel.animation.Play ("vbhoch_schnell_mitte");      //Animation V Bodenhöhe
            zeiger.animation.Play ("fvbhoch_schnell_mitte");     //Animation F
            StartCoroutine("waiting5");
       }
    
- if (Hochfahrten.schnell == false && start == 5.692112f && AnlageAusEin.motor == ja)  {
+ if (Hochfahrten.schnell == false && start == 5.692112f && AnlageAusEin.motor == true)  {
            renderer.material = gedruckt;
            gondel.animation.Play ("vbhoch_langsam_mitte");       //Animation V für UM Fahrzeit
            zeiger.animation.Play ("fvbhoch_langsam_mitte");      //Animation F für UM Fahrzeit
@@ -42,14 +41,14 @@ var start = gondel.transform.position.y;
          
 //==============================================================!!Aufwaertsfahrt!!       
        
- if (Hochfahrten.schnell == ja && start == 13.15754f && AnlageAusEin.motor == ja)  {
+ if (Hochfahrten.schnell == true && start == 13.15754f && AnlageAusEin.motor == true)  {
            renderer.material = gedruckt;
            gondel.animation.Play ("vuhoch_schnell_mitte");      //Animation V Oberenhalle
            zeiger.animation.Play ("fvuhoch_schnell_mitte");     //Animation F
            StartCoroutine("waiting5k");
       }
    
- if (Hochfahrten.schnell == false && start == 13.15754f && AnlageAusEin.motor == ja)  {
+ if (Hochfahrten.schnell == false && start == 13.15754f && AnlageAusEin.motor == true)  {
            renderer.material = gedruckt;
            gondel.animation.Play ("vuhoch_langsam_mitte");       //Animation V
            zeiger.animation.Play ("fvuhoch_langsam_mitte");      //Animation F
@@ -62,24 +61,23 @@ var start = gondel.transform.position.y;
 //==========================Fusschalter hoehe
 void Update () {
     
-    bool ja = true;
    
-   if (Input.GetKey ("s") && gondel.animation["vbhoch_schnell_mitte"].enabled == ja )   {
+   if (Input.GetKey ("s") && gondel.animation["vbhoch_schnell_mitte"].enabled == true )   {
          renderer.material = gedruckt;
          StartCoroutine("waiting5");
         }
 
-    if (Input.GetKey ("s") && gondel.animation["vbhoch_langsam_mitte"].enabled == ja )   {
+    if (Input.GetKey ("s") && gondel.animation["vbhoch_langsam_mitte"].enabled == true )   {
          renderer.material = gedruckt;
          StartCoroutine("waiting12");
         }
         
-    if (Input.GetKey ("s") && gondel.animation["vuhoch_schnell_mitte"].enabled == ja )   {
+    if (Input.GetKey ("s") && gondel.animation["vuhoch_schnell_mitte"].enabled == true )   {
          renderer.material = gedruckt;
          StartCoroutine("waiting5k");
         }
 
-    if (Input.GetKey ("s") && gondel.animation["vuhoch_langsam_mitte"].enabled == ja )   {
+    if (Input.GetKey ("s") && gondel.animation["vuhoch_langsam_mitte"].enabled == true )   {
          renderer.material = gedruckt;
          StartCoroutine("waiting10");
         }

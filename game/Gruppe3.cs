@@ -18,10 +18,9 @@ public class Gruppe3 : MonoBehaviour {
 	
 	void OnMouseDown () 
     {
-        bool gedrückt = true;
         float position = gondel.transform.position.y;
 
-        if (Hochfahrten.schnell == gedrückt && position == 5.692112f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 5.692112f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vbhoch_schnell_oben");
@@ -29,7 +28,7 @@ public class Gruppe3 : MonoBehaviour {
             StartCoroutine(waiting12());
         }
 
-        if (Hochfahrten.schnell == false && position == 5.692112f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == false && position == 5.692112f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vbhoch_langsam_oben");
@@ -42,7 +41,7 @@ public class Gruppe3 : MonoBehaviour {
             StartCoroutine(waiting24());
         }
 
-        if (Hochfahrten.schnell == gedrückt && position == 13.15754f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 13.15754f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vuhoch_schnell_oben");
@@ -50,7 +49,7 @@ public class Gruppe3 : MonoBehaviour {
             StartCoroutine(waiting9());
         }
 
-        if (Hochfahrten.schnell == false && position == 13.15754f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == false && position == 13.15754f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vuhoch_langsam_oben");
@@ -58,7 +57,7 @@ public class Gruppe3 : MonoBehaviour {
             StartCoroutine(waiting18());
         }
 
-        if (Hochfahrten.schnell == gedrückt && position == 32.96879f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 32.96879f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vmhoch_schnell_oben");
@@ -66,7 +65,7 @@ public class Gruppe3 : MonoBehaviour {
             StartCoroutine(waiting6());
         }
 
-        if (Hochfahrten.schnell == false && position == 32.96879f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == false && position == 32.96879f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vmhoch_langsam_oben");
@@ -79,39 +78,38 @@ public class Gruppe3 : MonoBehaviour {
 
     void Update()
     {
-        bool sofort = true;
 
-        if (Input.GetKey("w") && gondel.animation["vbhoch_schnell_oben"].enabled == sofort)
+        if (Input.GetKey("w") && gondel.animation["vbhoch_schnell_oben"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting12());
         }
 
-        if (Input.GetKey("w") && gondel.animation["vbhoch_langsam_oben"].enabled == sofort)
+        if (Input.GetKey("w") && gondel.animation["vbhoch_langsam_oben"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting24());
         }
 
-        if (Input.GetKey("w") && gondel.animation["vuhoch_schnell_oben"].enabled == sofort)
+        if (Input.GetKey("w") && gondel.animation["vuhoch_schnell_oben"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting9());
         }
 
-        if (Input.GetKey("w") && gondel.animation["vuhoch_langsam_oben"].enabled == sofort)
+        if (Input.GetKey("w") && gondel.animation["vuhoch_langsam_oben"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting18());
         }
 
-        if (Input.GetKey("w") && gondel.animation["vmhoch_schnell_oben"].enabled == sofort)
+        if (Input.GetKey("w") && gondel.animation["vmhoch_schnell_oben"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting6());
         }
 
-        if (Input.GetKey("w") && gondel.animation["vmhoch_langsam_oben"].enabled == sofort)
+        if (Input.GetKey("w") && gondel.animation["vmhoch_langsam_oben"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting12());

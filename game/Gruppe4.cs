@@ -16,10 +16,9 @@ public class Gruppe4 : MonoBehaviour {
 
     void OnMouseDown()
     {
-        bool gedrückt = true;
         float position = gondel.transform.position.y;
 
-        if (Hochfahrten.schnell == gedrückt && position == 13.15754f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 13.15754f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vu_basis");
@@ -31,7 +30,7 @@ public class Gruppe4 : MonoBehaviour {
             StartCoroutine(waiting3());
         }
 
-        if (Hochfahrten.schnell == gedrückt && position == 32.96879f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 32.96879f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vm_basis");
@@ -39,7 +38,7 @@ public class Gruppe4 : MonoBehaviour {
             StartCoroutine(waiting4());
         }
 
-        if (Hochfahrten.schnell == gedrückt && position == 62.75676f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 62.75676f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vo_basis");
@@ -50,21 +49,20 @@ public class Gruppe4 : MonoBehaviour {
 
     void Update()
     {
-        bool sofort = true;
 
-        if (Input.GetKey("c") && gondel.animation["vu_basis"].enabled == sofort)
+        if (Input.GetKey("c") && gondel.animation["vu_basis"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting3());
         }
 
-        if (Input.GetKey("c") && gondel.animation["vm_basis"].enabled == sofort)
+        if (Input.GetKey("c") && gondel.animation["vm_basis"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting4());
         }
 
-        if (Input.GetKey("c") && gondel.animation["vo_basis"].enabled == sofort)
+        if (Input.GetKey("c") && gondel.animation["vo_basis"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting6());

@@ -16,10 +16,9 @@ public class Gruppe5 : MonoBehaviour {
 
     void OnMouseDown()
     {
-        bool gedrückt = true;
         float position = gondel.transform.position.y;
 
-        if (Hochfahrten.schnell == gedrückt && position == 32.96879f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 32.96879f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vm_unten");
@@ -32,7 +31,7 @@ public class Gruppe5 : MonoBehaviour {
         }
 
 
-        if (Hochfahrten.schnell == gedrückt && position == 62.75676f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 62.75676f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vo_unten");
@@ -45,15 +44,14 @@ public class Gruppe5 : MonoBehaviour {
 
     void Update()
     {
-        bool sofort = true;
 
-        if (Input.GetKey("d") && gondel.animation["vm_unten"].enabled == sofort)
+        if (Input.GetKey("d") && gondel.animation["vm_unten"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting3());
         }
 
-        if (Input.GetKey("d") && gondel.animation["vo_unten"].enabled == sofort)
+        if (Input.GetKey("d") && gondel.animation["vo_unten"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting4());

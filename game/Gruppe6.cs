@@ -16,10 +16,9 @@ public class Gruppe6 : MonoBehaviour {
 
     void OnMouseDown()
     {
-        bool gedrückt = true;
         float position = gondel.transform.position.y;
 
-        if (Hochfahrten.schnell == gedrückt && position == 62.75676f && AnlageAusEin.motor == gedrückt)
+        if (Hochfahrten.schnell == true && position == 62.75676f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("vo_mitte");
@@ -36,10 +35,9 @@ public class Gruppe6 : MonoBehaviour {
 
     void Update()
     {
-        bool sofort = true;
 
 
-        if (Input.GetKey("e") && gondel.animation["vo_mitte"].enabled == sofort)
+        if (Input.GetKey("e") && gondel.animation["vo_mitte"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting3());

@@ -14,18 +14,17 @@ public class Hochfahrten : MonoBehaviour
 
     public virtual void Update()
     {
-        bool schnellrichtungHOCH = true;
         if (Input.GetKey("r")) schnell = true;
         if (Input.GetKey("f")) schnell = false;
         float trtp = transform.position.y;
         object motor = UnityRuntimeServices.GetProperty(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
-        if (schnell == schnellrichtungHOCH && trtp == 5.692112f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_oben");
-        if (schnell == schnellrichtungHOCH && trtp == 5.692112f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_mitte");
-        if (schnell == schnellrichtungHOCH && trtp == 5.692112f && Input.GetKey("x") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_unten");
+        if (schnell == true && trtp == 5.692112f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_oben");
+        if (schnell == true && trtp == 5.692112f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_mitte");
+        if (schnell == true && trtp == 5.692112f && Input.GetKey("x") && object.Equals(motor, true)) animation.Play("vbhoch_schnell_unten");
         if (trtp == 5.692112f && Input.GetKey("w") && Input.GetKey(KeyCode.LeftShift) && object.Equals(motor, true)) animation.Play("vbhoch_schnell_obenabsacken");
-        if (schnell == schnellrichtungHOCH && trtp == 13.15754f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vuhoch_schnell_oben");
-        if (schnell == schnellrichtungHOCH && trtp == 13.15754f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vuhoch_schnell_mitte");
-        if (schnell == schnellrichtungHOCH && trtp == 32.96879f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vmhoch_schnell_oben");
+        if (schnell == true && trtp == 13.15754f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vuhoch_schnell_oben");
+        if (schnell == true && trtp == 13.15754f && Input.GetKey("s") && object.Equals(motor, true)) animation.Play("vuhoch_schnell_mitte");
+        if (schnell == true && trtp == 32.96879f && Input.GetKey("w") && object.Equals(motor, true)) animation.Play("vmhoch_schnell_oben");
         if (schnell == false && trtp == 5.692112f && Input.GetKey("w") && object.Equals(motor, true))
         {
             animation.Play("vbhoch_langsam_oben");

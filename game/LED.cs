@@ -27,10 +27,9 @@ public class LED : MonoBehaviour
 
     public virtual void Update()
     {
-        bool ledtrue = true;
         float offset1 = Time.time * scrollSpeed1;
         float offset2 = Time.time * scrollSpeed2;
-        if (led == ledtrue)
+        if (led == true)
         {
             renderer.material = led1;
             renderer.material.mainTextureOffset = new Vector2(offset1, 0);

@@ -38,8 +38,7 @@ public class Lauflicht : MonoBehaviour
 
     public virtual IEnumerator Lichtwechsel()
     {
-       bool lighttrue = true;
-       while(test == lighttrue)
+       while(test == true)
 	   {
             renderer.material = Mat1;
             yield return new WaitForSeconds(0.04f);

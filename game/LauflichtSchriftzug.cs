@@ -19,14 +19,13 @@ public class LauflichtSchriftzug : MonoBehaviour
 
     public virtual void Update()
     {
-        bool testtrue = true;
         if (Input.GetKeyUp("2") && test == false)
         {
             test = true;
             StartCoroutine("lichtwechsel");
         }
 
-        if (Input.GetKeyDown("2") && test == testtrue) StartCoroutine(warten());
+        if (Input.GetKeyDown("2") && test == true) StartCoroutine(warten());
     }
 
     public virtual IEnumerator warten()
@@ -40,9 +39,8 @@ public class LauflichtSchriftzug : MonoBehaviour
 
     public virtual IEnumerator lichtwechsel()
     {
-        bool testtrue = true;
         yield return new WaitForSeconds(wartestart);
-        while (test == testtrue)
+        while (test == true)
         {
             renderer.material = an;
             yield return new WaitForSeconds(wert1);

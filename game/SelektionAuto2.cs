@@ -12,13 +12,12 @@ public class SelektionAuto2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        bool figur1 = true;
 
         if (Input.GetKey("t"))
             renderer.material = normal;
         if (Input.GetKey("g"))
             renderer.material = gedruckt;
-        if (AutoFahrfiguren.figur1 == figur1)
+        if (AutoFahrfiguren.figur1 == true)
         renderer.material = normal;
 	}
 

@@ -47,14 +47,13 @@ public class StartFahrspiel : MonoBehaviour {
 
     void OnMouseDown()
     {
-        bool gedrückt = true;
         var bugelzu = UnityRuntimeServices.GetProperty(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
         var anlage = UnityRuntimeServices.GetProperty(GameObject.Find("AnlageAusEin").GetComponent("AnlageAusEin"), "motor");
 
         var figur1 = UnityRuntimeServices.GetProperty(GameObject.Find("GondelObject").GetComponent("AutoFahrfiguren"), "figur1");
 
         if (gondel.transform.position.y == 5.03145f && object.Equals(bugelzu, true)
-            && object.Equals(figur1, true) && object.Equals(anlage, true)  && BugelNEU.funzfrei ==gedrückt) 
+            && object.Equals(figur1, true) && object.Equals(anlage, true)  && BugelNEU.funzfrei == true) 
         {
             gondel.animation.Play("Auto1");
             zeiger.animation.Play("fAuto1");
@@ -65,7 +64,7 @@ public class StartFahrspiel : MonoBehaviour {
 
 
         if ((gondel.transform.position.y == 5.03145f && object.Equals(bugelzu, true)
-            && object.Equals(figur1, false) && object.Equals(anlage, true) && BugelNEU.funzfrei == gedrückt)) 
+            && object.Equals(figur1, false) && object.Equals(anlage, true) && BugelNEU.funzfrei == true)) 
         {
             gondel.animation.Play("Auto2");
             zeiger.animation.Play("fAuto2");

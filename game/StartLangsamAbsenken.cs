@@ -14,10 +14,9 @@ public class StartLangsamAbsenken : MonoBehaviour {
 
     void OnMouseDown()
     {
-        bool gedrückt = true;
         float position = gondel.transform.position.y;
 
-        if (position == 62.75676f && AnlageAusEin.motor == gedrückt)
+        if (position == 62.75676f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             absenkenoben();
@@ -28,7 +27,7 @@ public class StartLangsamAbsenken : MonoBehaviour {
 
         
 
-        if (position == 32.96879f && AnlageAusEin.motor == gedrückt)
+        if (position == 32.96879f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             absenkenmitte();
@@ -39,7 +38,7 @@ public class StartLangsamAbsenken : MonoBehaviour {
         }
 
 
-        if (position == 13.15754f && AnlageAusEin.motor == gedrückt)
+        if (position == 13.15754f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             absenkenunten();
@@ -51,21 +50,20 @@ public class StartLangsamAbsenken : MonoBehaviour {
 
     void Update()
     {
-        bool sofort = true;
 
-        if (Input.GetKey("y") && gondel.animation["vo_absenken"].enabled == sofort)
+        if (Input.GetKey("y") && gondel.animation["vo_absenken"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting60());
         }
 
-        if (Input.GetKey("y") && gondel.animation["vm_absenken"].enabled == sofort)
+        if (Input.GetKey("y") && gondel.animation["vm_absenken"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting30());
         }
 
-        if (Input.GetKey("y") && gondel.animation["vu_absenken"].enabled == sofort)
+        if (Input.GetKey("y") && gondel.animation["vu_absenken"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting13());

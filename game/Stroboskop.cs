@@ -19,8 +19,7 @@ public class Stroboskop : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator strobo()
     {
-        bool running = true;
-        while (strobe == running)
+        while (strobe == true)
         {
             light.intensity = 5f;
             yield return new UnityEngine.WaitForSeconds(0.001f);

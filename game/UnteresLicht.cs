@@ -13,8 +13,7 @@ public class UnteresLicht : UnityEngine.MonoBehaviour
     }
     public virtual System.Collections.IEnumerator Lichtwechsel()
     {
-        bool running = true;
-        while (this.test == running)
+        while (this.test == true)
         {
             yield return new UnityEngine.WaitForSeconds(this.zeit);
             renderer.material = this.AN;

@@ -52,11 +52,10 @@ void Start () {
 
 void OnMouseDown()
  {
- var ja = true;                         //für die Sperrung der POS-Tasten
  var bugel = GameObject.Find("BugelObject1");   //Script Name liegt im GameObject BügelObject1
 	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
 	var bugelzusperr = Bugelreihe1.bugelzu;
- if ( Basis.bugelfrei == ja && BugelNEU.funzfrei == ja && bugelzusperr == true     )       { //falls Bügel in Fahrposition fürs runterfahren   
+ if ( Basis.bugelfrei == true && BugelNEU.funzfrei == true && bugelzusperr == true     )       { //falls Bügel in Fahrposition fürs runterfahren   
          renderer.material = normal;    //Farbe ändern
    
          //===============================Figuren
@@ -102,7 +101,7 @@ void OnMouseDown()
          B84.animation.Play("bugel8auf 4");
   }
   
-   if ( Basis.bugelfrei  == ja && BugelNEU.funzfrei == ja && bugelzusperr == false)   { //falls Bügel in Fahrposition fürs runterfahren            
+   if ( Basis.bugelfrei  == true && BugelNEU.funzfrei == true && bugelzusperr == false)   { //falls Bügel in Fahrposition fürs runterfahren            
          renderer.material = gedruckt;                          //Farbe wieder normal 
          
          //===============================Figuren

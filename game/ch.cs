@@ -14,12 +14,11 @@ public class ch : MonoBehaviour {
 
     void OnMouseDown()
     {
-        bool gedrückt = true;
 
         float position = gondel.transform.position.y;
         var bugelzu = UnityRuntimeServices.GetProperty(GameObject.Find("BugelObject1").GetComponent("Bugelreihe1"), "bugelzu");
 
-        if (position == 5.03145f && AnlageAusEin.motor == gedrückt && object.Equals(bugelzu, true) && BugelNEU.funzfrei == gedrückt)
+        if (position == 5.03145f && AnlageAusEin.motor == true && object.Equals(bugelzu, true) && BugelNEU.funzfrei == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("Basis_auf");
@@ -30,9 +29,8 @@ public class ch : MonoBehaviour {
 
     void Update()
     {
-        bool sofort = true;
 
-        if (Input.GetKey("q") && gondel.animation["Basis_auf"].enabled == sofort)
+        if (Input.GetKey("q") && gondel.animation["Basis_auf"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting4());

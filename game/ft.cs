@@ -6,8 +6,7 @@ public class ft : UnityEngine.MonoBehaviour
     public ft() {}
     public virtual System.Collections.IEnumerator Lichtwechsel()
     {
-        bool running = true;
-        while (lichtwechselan == running)
+        while (lichtwechselan == true)
         {
             light.intensity = 2f;
             light.color = UnityEngine.Color.magenta;
@@ -91,9 +90,8 @@ public class ft : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator strobo()
     {
-        bool running = true;
         light.color = UnityEngine.Color.white;
-        while (strobe == running)
+        while (strobe == true)
         {
             light.intensity = 5f;
             yield return new UnityEngine.WaitForSeconds(0.0001f);

@@ -20,14 +20,12 @@ public class lauflichtblinken : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool oh;
-		oh = true;
 		if (Input.GetKeyUp("2") && !test)
 		{
 			test = true;
 			StartCoroutine("lichtwechsel");
 		}
-		if (Input.GetKeyDown("2") && test == oh)
+		if (Input.GetKeyDown("2") && test == true)
 		{
 			StartCoroutine_Auto(warten());
 		}

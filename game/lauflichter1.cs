@@ -43,14 +43,12 @@ public class lauflichter1 : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool oh;
-		oh = true;
 		if (Input.GetKeyUp("2") && !test)
 		{
 			test = true;
 			StartCoroutine("lichtwechsel");
 		}
-		if (Input.GetKeyDown("2") && test == oh)
+		if (Input.GetKeyDown("2") && test == true)
 		{
 			StartCoroutine_Auto(warten());
 		}

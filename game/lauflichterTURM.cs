@@ -27,14 +27,12 @@ public class lauflichterTURM : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool oh;
-		oh = true;
 		if (Input.GetKeyUp("1") && !test)
 		{
 			test = true;
 			StartCoroutine("lichtwechsel");
 		}
-		if (Input.GetKeyDown("1") && test == oh)
+		if (Input.GetKeyDown("1") && test == true)
 		{
 			StartCoroutine_Auto(warten());
 		}

@@ -8,13 +8,12 @@ public class lauflichterTURM1 : UnityEngine.MonoBehaviour
         public bool test;
         public virtual void Update()
         {
-                bool wahr = true;
                 if ( UnityEngine.Input.GetKeyUp( "1" ) && !( test ) )
                 {
                         test = true;
                         StartCoroutine( "lichtwechsel" );
                 }
-                if ( UnityEngine.Input.GetKeyDown( "1" ) && test == wahr )
+                if ( UnityEngine.Input.GetKeyDown( "1" ) && test == true )
                         StartCoroutine_Auto( warten() );
         }
 

@@ -10,9 +10,8 @@ public class test1 : UnityEngine.MonoBehaviour
     }
     public virtual System.Collections.IEnumerator Lichtwechsel()
     {
-        bool running = true;
         yield return new UnityEngine.WaitForSeconds(this.zeit);
-        while (this.test == running)
+        while (this.test == true)
         {
             renderer.material = this.AN;
             yield return new UnityEngine.WaitForSeconds(0.1f);

@@ -13,10 +13,9 @@ public class Öffnen : MonoBehaviour {
 
 	void OnMouseDown () 
     {
-        bool gedrückt = true;
         float position = gondel.transform.position.y;
 
-        if (position == 5.692112f && AnlageAusEin.motor == gedrückt)
+        if (position == 5.692112f && AnlageAusEin.motor == true)
         {
             renderer.material = gedruckt;
             gondel.animation.Play("Basis_ab");
@@ -26,9 +25,8 @@ public class Öffnen : MonoBehaviour {
 
     void Update()
     {
-        bool sofort = true;
 
-        if (Input.GetKey("a") && gondel.animation["Basis_ab"].enabled == sofort)
+        if (Input.GetKey("a") && gondel.animation["Basis_ab"].enabled == true)
         {
             renderer.material = gedruckt;
             StartCoroutine(waiting4());
