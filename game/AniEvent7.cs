@@ -29,8 +29,6 @@ public class AniEvent7 : MonoBehaviour {
 
 void Update () {
 
-       var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
-	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
 	var bugelzusperr = Bugelreihe1.bugelzu; 
   if( bugelzusperr == false && stehen == false){
   
@@ -68,8 +66,6 @@ void ende(){
 
 void loge(){
        
-     var bugel = GameObject.Find("BugelObject1");                     //Script Name liegt im GameObject BügelObject1
-	 var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
 	 var bugelzusperr = Bugelreihe1.bugelzu;
      
      if( bugelzusperr == true){

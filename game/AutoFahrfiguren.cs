@@ -10,14 +10,10 @@ public AudioClip fallvo_m;
 void Update () {
 
 
-var anlage = GameObject.Find("AnlageAusEin");
-var motorscript = anlage.GetComponent("AnlageAusEin");
 var motor = AnlageAusEin.motor;
 
 var start = transform.position.y;
 
-var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
-	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
 	var bugelzusperr = Bugelreihe1.bugelzu;
 
  if (Input.GetKey ("t"))  figur1 = true;     //wenn t-Taste

@@ -52,8 +52,6 @@ void Start () {
 
 void OnMouseDown()
  {
- var bugel = GameObject.Find("BugelObject1");   //Script Name liegt im GameObject BügelObject1
-	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
 	var bugelzusperr = Bugelreihe1.bugelzu;
  if ( Basis.bugelfrei == true && BugelNEU.funzfrei == true && bugelzusperr == true     )       { //falls Bügel in Fahrposition fürs runterfahren   
          renderer.material = normal;    //Farbe ändern
@@ -150,12 +148,8 @@ void OnMouseDown()
   //==============================================Taste-b
  void Update () {
     
- var bugel = GameObject.Find("BugelObject1");     //Script Name liegt im GameObject BügelObject1
-	var bugelscript = (Bugelreihe1)bugel.GetComponent("Bugelreihe1");
 	var bugelzusperr = Bugelreihe1.bugelzu;
 
-var gpos1= GameObject.Find("GondelObject");
-var gposscript1 = gpos1.GetComponent("Basis");
 var bugelsperr = Basis.bugelfrei;
 
 
