@@ -7,38 +7,33 @@ public class Musik : MonoBehaviour
 {
 	public virtual void Update()
 	{
+		Vector3 winkel;
 		if (Input.GetKeyDown("z"))
 		{
-			float num = (float)-17.7755089;
-			Vector3 eulerAngles = schalter12.transform.eulerAngles;
-			float num2 = (eulerAngles.x = num);
-			Vector3 euler = (schalter12.transform.eulerAngles = eulerAngles);
-			float num3 = (float)74.0379944;
-			Vector3 eulerAngles2 = schalter12.transform.eulerAngles;
-			float num4 = (eulerAngles2.y = num3);
-			Vector3 euler2 = (schalter12.transform.eulerAngles = eulerAngles2);
-			float num5 = (float)4.99046898;
-			Vector3 eulerAngles3 = schalter12.transform.eulerAngles;
-			float num6 = (eulerAngles3.z = num5);
-			Vector3 euler3 = (schalter12.transform.eulerAngles = eulerAngles3);
+			winkel = schalter12.transform.eulerAngles;
+			winkel.x = -17.7755089f;
+			schalter12.transform.eulerAngles = winkel;
+			winkel = schalter12.transform.eulerAngles;
+			winkel.y = 74.0379944f;
+			schalter12.transform.eulerAngles = winkel;
+			winkel = schalter12.transform.eulerAngles;
+			winkel.z = 4.99046898f;
+			schalter12.transform.eulerAngles = winkel;
 			audio.mute = false;
 			PlayNextSong();
 		}
 		if (Input.GetKeyDown("u"))
 		{
 			audio.mute = true;
-			int num7 = 0;
-			Vector3 eulerAngles4 = schalter12.transform.eulerAngles;
-			float num8 = (eulerAngles4.x = num7);
-			Vector3 euler4 = (schalter12.transform.eulerAngles = eulerAngles4);
-			int num9 = 0;
-			Vector3 eulerAngles5 = schalter12.transform.eulerAngles;
-			float num10 = (eulerAngles5.y = num9);
-			Vector3 euler5 = (schalter12.transform.eulerAngles = eulerAngles5);
-			float num11 = (float)18.441;
-			Vector3 eulerAngles6 = schalter12.transform.eulerAngles;
-			float num12 = (eulerAngles6.z = num11);
-			Vector3 euler6 = (schalter12.transform.eulerAngles = eulerAngles6);
+			winkel = schalter12.transform.eulerAngles;
+			winkel.x = 0;
+			schalter12.transform.eulerAngles = winkel;
+			winkel = schalter12.transform.eulerAngles;
+			winkel.y = 0;
+			schalter12.transform.eulerAngles = winkel;
+			winkel = schalter12.transform.eulerAngles;
+			winkel.z = 18.441f;
+			schalter12.transform.eulerAngles = winkel;
 		}
 		if (GameObject.Find("JingleObject").audio.isPlaying || GameObject.Find("HupeObject").audio.isPlaying || Input.GetKey(KeyCode.Insert))
 		{

@@ -10,17 +10,15 @@ public class SchnellLangsam : MonoBehaviour {
     {
         if (Input.GetKey("r"))
         {
-            int x = 350;
             Vector3 angle = transform.eulerAngles;
-            angle.z = x;
+            angle.z = 350;
             transform.eulerAngles = angle;
         }
 
         if (Input.GetKey("f"))
         {
-            int x = 36;
             Vector3 angle = transform.eulerAngles;
-            angle.z = x;
+            angle.z = 36;
             transform.eulerAngles = angle;
         }
     }
@@ -28,9 +26,8 @@ public class SchnellLangsam : MonoBehaviour {
     {
         if (Input.GetMouseButton(0))
         {
-            int x = 350;
             Vector3 angle = transform.eulerAngles;
-            angle.z = x;
+            angle.z = 350;
             transform.eulerAngles = angle;
 
             Hochfahrten.schnell = true;
@@ -38,9 +35,8 @@ public class SchnellLangsam : MonoBehaviour {
 
         if (Input.GetMouseButton(1))
         {
-            int x = 36;
             Vector3 angle = transform.eulerAngles;
-            angle.z = x;
+            angle.z = 36;
             transform.eulerAngles = angle;
 
 			Hochfahrten.schnell = false;

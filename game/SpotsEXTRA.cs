@@ -23,68 +23,36 @@ public class SpotsEXTRA : MonoBehaviour
 
 	public virtual void Update ()
 	{
-		bool oh;
-		float num;
-		Vector3 eulerAngles;
-		float num2;
-		Vector3 eulerAngles2;
-		float num3;
-		Vector3 eulerAngles3;
-		int num4;
-		Vector3 eulerAngles4;
-		int num5;
-		Vector3 eulerAngles5;
-		float num6;
-		Vector3 eulerAngles6;
-		// oh is always true, so test == oh below is the same as test.
-		oh = true;
+		Vector3 winkel;
 		if (Input.GetKeyUp("4") && !test)
 		{
 			// Each axis is written on its own and then read back through the rotation, so an
 			// earlier component may come back normalized, e.g. x = -17.41339 reads as about
 			// 342.59; the final rotation is unchanged.
-			num = -17.41339f;
-			eulerAngles = schalter11.transform.eulerAngles;
-			float num7;
-			eulerAngles.x = num7 = num;
-			Vector3 eulerAngles7;
-			schalter11.transform.eulerAngles = eulerAngles7 = eulerAngles;
-			num2 = 70.15012f;
-			eulerAngles2 = schalter11.transform.eulerAngles;
-			float num8;
-			eulerAngles2.y = num8 = num2;
-			Vector3 eulerAngles8;
-			schalter11.transform.eulerAngles = eulerAngles8 = eulerAngles2;
-			num3 = 6.166098f;
-			eulerAngles3 = schalter11.transform.eulerAngles;
-			float num9;
-			eulerAngles3.z = num9 = num3;
-			Vector3 eulerAngles9;
-			schalter11.transform.eulerAngles = eulerAngles9 = eulerAngles3;
+			winkel = schalter11.transform.eulerAngles;
+			winkel.x = -17.41339f;
+			schalter11.transform.eulerAngles = winkel;
+			winkel = schalter11.transform.eulerAngles;
+			winkel.y = 70.15012f;
+			schalter11.transform.eulerAngles = winkel;
+			winkel = schalter11.transform.eulerAngles;
+			winkel.z = 6.166098f;
+			schalter11.transform.eulerAngles = winkel;
 			light.enabled = true;
 			test = true;
 		}
-		if (Input.GetKeyDown("4") && test == oh)
+		if (Input.GetKeyDown("4") && test == true)
 		{
 			StartCoroutine_Auto(warten());
-			num4 = 0;
-			eulerAngles4 = schalter11.transform.eulerAngles;
-			float num10;
-			eulerAngles4.x = num10 = num4;
-			Vector3 eulerAngles10;
-			schalter11.transform.eulerAngles = eulerAngles10 = eulerAngles4;
-			num5 = 0;
-			eulerAngles5 = schalter11.transform.eulerAngles;
-			float num11;
-			eulerAngles5.y = num11 = num5;
-			Vector3 eulerAngles11;
-			schalter11.transform.eulerAngles = eulerAngles11 = eulerAngles5;
-			num6 = 18.441f;
-			eulerAngles6 = schalter11.transform.eulerAngles;
-			float num12;
-			eulerAngles6.z = num12 = num6;
-			Vector3 eulerAngles12;
-			schalter11.transform.eulerAngles = eulerAngles12 = eulerAngles6;
+			winkel = schalter11.transform.eulerAngles;
+			winkel.x = 0;
+			schalter11.transform.eulerAngles = winkel;
+			winkel = schalter11.transform.eulerAngles;
+			winkel.y = 0;
+			schalter11.transform.eulerAngles = winkel;
+			winkel = schalter11.transform.eulerAngles;
+			winkel.z = 18.441f;
+			schalter11.transform.eulerAngles = winkel;
 		}
 	}
 

@@ -14,20 +14,18 @@ public class di : MonoBehaviour
 
     public virtual void Update()
     {
+        Vector3 winkel;
         if (Input.GetKeyUp("l") && rotation == 0)
         {
-            float x = -17.60419f;
-            Vector3 _v0 = schalter3.transform.eulerAngles;
-            _v0.x = x;
-            schalter3.transform.eulerAngles = _v0;
-            float y = 72.09448f;
-            Vector3 _v1 = schalter3.transform.eulerAngles;
-            _v1.y = y;
-            schalter3.transform.eulerAngles = _v1;
-            float z = 5.581076f;
-            Vector3 _v2 = schalter3.transform.eulerAngles;
-            _v2.z = z;
-            schalter3.transform.eulerAngles = _v2;
+            winkel = schalter3.transform.eulerAngles;
+            winkel.x = -17.60419f;
+            schalter3.transform.eulerAngles = winkel;
+            winkel = schalter3.transform.eulerAngles;
+            winkel.y = 72.09448f;
+            schalter3.transform.eulerAngles = winkel;
+            winkel = schalter3.transform.eulerAngles;
+            winkel.z = 5.581076f;
+            schalter3.transform.eulerAngles = winkel;
             rotation = 10;
             transform.Rotate(0, rotation * Time.deltaTime, 0);
         }
@@ -40,18 +38,15 @@ public class di : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.BackQuote) && rotation == 10)
         {
             rotation = 0;
-            int x = 0;
-            Vector3 _v0 = schalter3.transform.eulerAngles;
-            _v0.x = x;
-            schalter3.transform.eulerAngles = _v0;
-            int y = 0;
-            Vector3 _v1 = schalter3.transform.eulerAngles;
-            _v1.y = y;
-            schalter3.transform.eulerAngles = _v1;
-            float z = 18.441f;
-            Vector3 _v2 = schalter3.transform.eulerAngles;
-            _v2.z = z;
-            schalter3.transform.eulerAngles = _v2;
+            winkel = schalter3.transform.eulerAngles;
+            winkel.x = 0;
+            schalter3.transform.eulerAngles = winkel;
+            winkel = schalter3.transform.eulerAngles;
+            winkel.y = 0;
+            schalter3.transform.eulerAngles = winkel;
+            winkel = schalter3.transform.eulerAngles;
+            winkel.z = 18.441f;
+            schalter3.transform.eulerAngles = winkel;
         }
     }
 }
