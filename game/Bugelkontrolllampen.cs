@@ -20,9 +20,9 @@ public void Start () {
 
 public void Update () {
 
-var bugelgroß = Bugelreihe1.bugelzu;
-	if (bugelgroß == true) renderer.material = AN;
-	if (bugelgroß == false) renderer.material = AUS;
+var bugelzu = Bugelreihe1.bugelzu;
+	if (bugelzu == true) renderer.material = AN;
+	if (bugelzu == false) renderer.material = AUS;
 
 }
 

@@ -42,15 +42,15 @@ public class Gondeldrehung : UnityEngine.MonoBehaviour
         }
 
         if (!(rotation >= -40)) rotation = -40;
-        float abc = 40 / rotation;
-        float computer = 100 / abc;
-        this.GuiGondel.text = UnityEngine.Mathf.Round(computer).ToString();
-        float y = UnityEngine.GameObject.Find("Gondel").transform.position.y;
-        if ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true) && !(y >= 5)) && !(rotation >= 2.1f) && !(rotation <= -2.1f) && UnityEngine.Input.GetKey("c"))
+        float teiler = 40 / rotation;
+        float prozent = 100 / teiler;
+        this.GuiGondel.text = UnityEngine.Mathf.Round(prozent).ToString();
+        float gondelHoehe = UnityEngine.GameObject.Find("Gondel").transform.position.y;
+        if ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true) && !(gondelHoehe >= 5)) && !(rotation >= 2.1f) && !(rotation <= -2.1f) && UnityEngine.Input.GetKey("c"))
         {
-            System.Single num3;
-            num3 = UnityEngine.Mathf.MoveTowardsAngle(transform.eulerAngles.y, this.target, this.speed * UnityEngine.Time.deltaTime);
-            transform.eulerAngles = new UnityEngine.Vector3(0f, num3, 0f);
+            System.Single winkel;
+            winkel = UnityEngine.Mathf.MoveTowardsAngle(transform.eulerAngles.y, this.target, this.speed * UnityEngine.Time.deltaTime);
+            transform.eulerAngles = new UnityEngine.Vector3(0f, winkel, 0f);
             Gondeldrehung.rotation = 0f;
         }
 

@@ -6,38 +6,38 @@ public class Kontrolllampen : UnityEngine.MonoBehaviour
     public Kontrolllampen() {}
     public virtual void OnGUI()
     {
-        UnityEngine.GameObject gameObject = UnityEngine.GameObject.Find("GondelObject");
-        float mw = gameObject.transform.eulerAngles.z;
-        if (!(mw <= 1f))
+        UnityEngine.GameObject gondel = UnityEngine.GameObject.Find("GondelObject");
+        float gondelWinkel = gondel.transform.eulerAngles.z;
+        if (!(gondelWinkel <= 1f))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 72f, 15f, 15f), this.FalseLight);
         }
 
-        if (!(mw >= 1f))
+        if (!(gondelWinkel >= 1f))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 72f, 15f, 15f), this.TrueLight);
         }
 
-        UnityEngine.GameObject gameObject2 = UnityEngine.GameObject.Find("RestObject");
-        float eulerAngles = gameObject2.transform.eulerAngles.y;
-        if (!(eulerAngles <= 1.5f))
+        UnityEngine.GameObject rest = UnityEngine.GameObject.Find("RestObject");
+        float plattenWinkel = rest.transform.eulerAngles.y;
+        if (!(plattenWinkel <= 1.5f))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 30f, 15f, 15f), this.FalseLight);
         }
 
-        if (eulerAngles < 1.5f || !(eulerAngles >= 0))
+        if (plattenWinkel < 1.5f || !(plattenWinkel >= 0))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 30f, 15f, 15f), this.TrueLight);
         }
 
-        UnityEngine.GameObject gameObject3 = UnityEngine.GameObject.Find("GondelkreuzObject");
-        float eulerAngles3 = gameObject3.transform.eulerAngles.y;
-        if (!(eulerAngles3 <= 1.5f))
+        UnityEngine.GameObject gondelkreuz = UnityEngine.GameObject.Find("GondelkreuzObject");
+        float kreuzWinkel = gondelkreuz.transform.eulerAngles.y;
+        if (!(kreuzWinkel <= 1.5f))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 50f, 15f, 15f), this.FalseLight);
         }
 
-        if (eulerAngles3 < 1.5f || !(eulerAngles3 >= 0))
+        if (kreuzWinkel < 1.5f || !(kreuzWinkel >= 0))
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(145f, 50f, 15f, 15f), this.TrueLight);
         }

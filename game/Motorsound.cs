@@ -4,8 +4,8 @@ using UnityEngine;
 public class Motorsound : MonoBehaviour {
 	public AudioClip motorsound;
 	public void Update(){
-		var motorLicht = AnlageAusEin.motor;
-		if (motorLicht == false) audio.mute = true;
+		var motor = AnlageAusEin.motor;
+		if (motor == false) audio.mute = true;
 		else audio.mute = false;
 	}
 }

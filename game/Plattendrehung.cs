@@ -42,15 +42,15 @@ public class Plattendrehung : UnityEngine.MonoBehaviour
         }
 
         if (!(rotation >= -18)) rotation = -18;
-        float abc = 18 / rotation;
-        float computer = 100 / abc;
-        this.GuiPlatte.text = UnityEngine.Mathf.Round(computer).ToString();
-        float y = UnityEngine.GameObject.Find("Gondel").transform.position.y;
-        if ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true) && !(y >= 5)) && !(rotation >= 1.2f) && !(rotation <= -1.2f) && UnityEngine.Input.GetKey("x"))
+        float teiler = 18 / rotation;
+        float prozent = 100 / teiler;
+        this.GuiPlatte.text = UnityEngine.Mathf.Round(prozent).ToString();
+        float gondelHoehe = UnityEngine.GameObject.Find("Gondel").transform.position.y;
+        if ((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(schalter, true) && !(gondelHoehe >= 5)) && !(rotation >= 1.2f) && !(rotation <= -1.2f) && UnityEngine.Input.GetKey("x"))
         {
-            System.Single num3;
-            num3 = UnityEngine.Mathf.MoveTowardsAngle(transform.eulerAngles.y, this.target, this.speed * UnityEngine.Time.deltaTime);
-            transform.eulerAngles = new UnityEngine.Vector3(0f, num3, 0f);
+            System.Single winkel;
+            winkel = UnityEngine.Mathf.MoveTowardsAngle(transform.eulerAngles.y, this.target, this.speed * UnityEngine.Time.deltaTime);
+            transform.eulerAngles = new UnityEngine.Vector3(0f, winkel, 0f);
             Plattendrehung.rotation = 0f;
         }
     }

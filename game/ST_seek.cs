@@ -6,13 +6,13 @@ using UnityScript.Lang;
 [Serializable]
 public class ST_seek : MonoBehaviour
 {
-	private int num;
+	private int playMode;
 
 	public string[] pm;
 
 	public virtual void OnGUI()
 	{
-		GUI.Label(new Rect(25f, Screen.height - 60, 1000f, 30f), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("(", GetSecondsAsTime(GetComponent<AudioSource>().time)), " / "), GetSecondsAsTime(GetComponent<AudioSource>().clip.length)), ") Play mode ("), pm[num]), ")"));
+		GUI.Label(new Rect(25f, Screen.height - 60, 1000f, 30f), RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("(", GetSecondsAsTime(GetComponent<AudioSource>().time)), " / "), GetSecondsAsTime(GetComponent<AudioSource>().clip.length)), ") Play mode ("), pm[playMode]), ")"));
 		float value = GUI.HorizontalScrollbar(new Rect(25f, Screen.height - 30, Screen.width - 50, 30f), GetComponent<AudioSource>().time, 1f, 0f, GetComponent<AudioSource>().clip.length);
 		if (GUI.changed)
 		{
@@ -22,17 +22,17 @@ public class ST_seek : MonoBehaviour
 
 	public virtual string GetSecondsAsTime(object seconds)
 	{
-		float seconds2 = Mathf.Floor(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Modulus", seconds, 60)));
-		float num = Mathf.Floor(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", seconds, 60)));
-		if (seconds2 >= 10)
+		float restSeconds = Mathf.Floor(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Modulus", seconds, 60)));
+		float minutes = Mathf.Floor(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", seconds, 60)));
+		if (restSeconds >= 10)
 		{
-			return RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)num, ":"), (object)seconds2);
+			return RuntimeServices.op_Addition(RuntimeServices.op_Addition(minutes, ":"), restSeconds);
 		}
-		return RuntimeServices.op_Addition(RuntimeServices.op_Addition((object)num, ":0"), (object)seconds2);
+		return RuntimeServices.op_Addition(RuntimeServices.op_Addition(minutes, ":0"), restSeconds);
 	}
 
 	public virtual void Update()
 	{
-		num = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(Camera.main.GetComponent("ST_main"), "pm"));
+		playMode = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(Camera.main.GetComponent("ST_main"), "pm"));
 	}
 }

@@ -50,17 +50,17 @@ public class Überschlag : MonoBehaviour
         }
 
         // GUI
-        float r = 20 / rotation;
-        float x = 100 / r;
-        GuiUeberschlag.text = (Mathf.Round(x)).ToString();
+        float teiler = 20 / rotation;
+        float prozent = 100 / teiler;
+        GuiUeberschlag.text = (Mathf.Round(prozent)).ToString();
 
         // reset
         if (rotation < 1.2f && rotation > -1.2f && Input.GetKey(KeyCode.V))
         {
             var restobject = GameObject.Find("RestObject");
             float thisY = restobject.transform.eulerAngles.y;
-            float thisX = Mathf.MoveTowardsAngle(transform.eulerAngles.z, target, speed * Time.deltaTime);
-            transform.eulerAngles = new Vector3(0, thisY, thisX);
+            float thisZ = Mathf.MoveTowardsAngle(transform.eulerAngles.z, target, speed * Time.deltaTime);
+            transform.eulerAngles = new Vector3(0, thisY, thisZ);
             rotation = 0;
         }
     }
