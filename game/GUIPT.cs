@@ -47,12 +47,12 @@ public class GUIPT : MonoBehaviour
             GUI.DrawTexture(new Rect(170, 72, 20, 20), GrauLight);
         }
 
-        float trtp = GameObject.Find("GondelObject").transform.position.y;
+        float hoehe = GameObject.Find("GondelObject").transform.position.y;
         GUI.DrawTexture(new Rect(20, 120, 150, 200), backgr);
-        if (trtp == 5.03145f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_station);
-        if (trtp == 5.692112f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_basis);
-        if (trtp == 13.15754f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_unten);
-        if (trtp == 32.96879f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_mitte);
-        if (trtp == 62.75676f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_oben);
+        if (hoehe == 5.03145f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_station);
+        if (hoehe == 5.692112f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_basis);
+        if (hoehe == 13.15754f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_unten);
+        if (hoehe == 32.96879f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_mitte);
+        if (hoehe == 62.75676f) GUI.DrawTexture(new Rect(20, 120, 150, 200), turm_oben);
     }
 }
